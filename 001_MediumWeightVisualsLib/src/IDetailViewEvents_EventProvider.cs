@@ -1,0 +1,106 @@
+namespace MediumWeightVisualsLib {
+  using System;
+  using System.Collections;
+  using System.Runtime.InteropServices;
+  using System.Runtime.InteropServices.ComTypes;
+  /// <summary>
+  /// Each subscribed handler gets its own sink, holding one delegate and the cookie from its
+  /// Advise.
+  /// </summary>
+  [TypeLibType(TypeLibTypeFlags.FHidden)]
+  [ClassInterface(ClassInterfaceType.None)]
+  public sealed class IDetailViewEvents_SinkHelper : IDetailViewEvents {
+    public IDetailViewEvents_RemovePagesEventHandler m_RemovePagesDelegate;
+    public int m_dwCookie;
+    /// <summary>
+    /// portClosed is in-out, so a handler's assignment reaches the native caller; without a
+    /// delegate it comes back as passed.
+    /// </summary>
+    public void RemovePages(object pageToRemove, [In, Out] ref bool portClosed) {
+      if ((m_RemovePagesDelegate != null))
+        m_RemovePagesDelegate(pageToRemove, ref portClosed);
+    }
+    internal IDetailViewEvents_SinkHelper() {
+      this.m_dwCookie = 0;
+      this.m_RemovePagesDelegate = null;
+    }
+  }
+  internal sealed partial class IDetailViewEvents_EventProvider : IDetailViewEvents_Event, IDisposable {
+    /// <summary>
+    /// Weak, so the provider never keeps the container alive by itself.
+    /// </summary>
+    private WeakReference m_wkConnectionPointContainer;
+    private ArrayList m_aEventSinkHelpers;
+    private IConnectionPoint m_ConnectionPoint;
+    /// <summary>
+    /// Runs on the first add and again after the last remove has released the connection point.
+    /// </summary>
+    private void Init() {
+      IConnectionPoint pCP = null;
+      Guid rguid = new Guid(new byte[] {
+          230, 
+          171, 
+          160, 
+          81, 
+          91, 
+          131, 
+          155, 
+          69, 
+          151, 
+          79, 
+          238, 
+          212, 
+          65, 
+          81, 
+          10, 
+          217});
+      IConnectionPointContainer temp0 = ((IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target));
+      temp0.FindConnectionPoint(ref rguid, out pCP);
+      this.m_ConnectionPoint = ((IConnectionPoint)(pCP));
+      this.m_aEventSinkHelpers = new ArrayList();
+    }
+    public void add_RemovePages(IDetailViewEvents_RemovePagesEventHandler handler) {
+      lock (this) {
+        if ((this.m_ConnectionPoint == null))
+          this.Init();
+        IDetailViewEvents_SinkHelper eventSinkHelper = new IDetailViewEvents_SinkHelper();
+        int cookie = 0;
+        // Every add makes a separate connection, so a handler added twice fires twice.
+        this.m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
+        eventSinkHelper.m_dwCookie = cookie;
+        eventSinkHelper.m_RemovePagesDelegate = handler;
+        this.m_aEventSinkHelpers.Add(eventSinkHelper);
+      }
+    }
+    public void remove_RemovePages(IDetailViewEvents_RemovePagesEventHandler handler) {
+      lock (this) {
+        if ((this.m_aEventSinkHelpers != null)) {
+          int count = this.m_aEventSinkHelpers.Count;
+          for (int index = 0; (index < count); index = (int)((index + 1))) {
+	    IDetailViewEvents_SinkHelper eventSinkHelper = ((IDetailViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+            if (((eventSinkHelper.m_RemovePagesDelegate != null) && eventSinkHelper.m_RemovePagesDelegate.Equals(handler))) {
+              this.m_aEventSinkHelpers.RemoveAt(index);
+              this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+              // count predates RemoveAt, so 1 means no sinks remain and the next add starts over
+              // with Init.
+              if ((count == 1)) {
+                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                this.m_ConnectionPoint = null;
+                this.m_aEventSinkHelpers = null;
+              }
+              // Removes only the first match; count is stale once the list shrinks.
+              break;
+            }
+          }
+        }
+      }
+    }
+    public IDetailViewEvents_EventProvider(object pContainer) {
+      this.m_wkConnectionPointContainer = new WeakReference(((IConnectionPointContainer)(pContainer)), false);
+    }
+    public void Dispose() {
+      this.Finalize();
+      System.GC.SuppressFinalize(this);
+    }
+  }
+}

@@ -1,0 +1,82 @@
+namespace MediumWeightVisualsLib
+{
+	using System.Runtime.InteropServices;
+
+	/// <summary>
+	/// The provider advises one helper per added handler, so normally only one delegate field is
+	/// set and the other callbacks do nothing.
+	/// </summary>
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	[ClassInterface(ClassInterfaceType.None)]
+	public sealed class _ICharacterBarEvents_SinkHelper : _ICharacterBarEvents
+	{
+		public _ICharacterBarEvents_SetLineCountEventHandler m_SetLineCountDelegate;
+		public _ICharacterBarEvents_CharacterEventHandler m_CharacterDelegate;
+		public _ICharacterBarEvents_AddRangeEventHandler m_AddRangeDelegate;
+		public _ICharacterBarEvents_RangeChangedEventHandler m_RangeChangedDelegate;
+		public _ICharacterBarEvents_RangeChangingEventHandler m_RangeChangingDelegate;
+		/// <summary>
+		/// Holds the cookie from the connection point's Advise; the provider hands it back to
+		/// Unadvise.
+		/// </summary>
+		public int m_dwCookie;
+
+		internal _ICharacterBarEvents_SinkHelper()
+		{
+			m_dwCookie = 0;
+			m_SetLineCountDelegate = null;
+			m_CharacterDelegate = null;
+			m_AddRangeDelegate = null;
+			m_RangeChangedDelegate = null;
+			m_RangeChangingDelegate = null;
+		}
+
+
+		public void SetLineCount(int lines)
+		{
+			if (m_SetLineCountDelegate != null)
+			{
+				m_SetLineCountDelegate(lines);
+			}
+		}
+
+
+		public void Character(ushort character)
+		{
+			if (m_CharacterDelegate != null)
+			{
+				m_CharacterDelegate(character);
+			}
+		}
+
+
+		/// <summary>
+		/// cancel is passed by reference, so a value a handler sets reaches the native caller.
+		/// </summary>
+		public void AddRange(CHARACTERBARRANGE range, ref bool cancel)
+		{
+			if (m_AddRangeDelegate != null)
+			{
+				m_AddRangeDelegate(range, ref cancel);
+			}
+		}
+
+
+		public void RangeChanged(CHARACTERBARRANGE range, bool isNew)
+		{
+			if (m_RangeChangedDelegate != null)
+			{
+				m_RangeChangedDelegate(range, isNew);
+			}
+		}
+
+
+		public void RangeChanging(CHARACTERBARRANGE range, bool isNew, ref bool cancel)
+		{
+			if (m_RangeChangingDelegate != null)
+			{
+				m_RangeChangingDelegate(range, isNew, ref cancel);
+			}
+		}
+	}
+}
