@@ -133,107 +133,104 @@ namespace MediumWeightVisualsLib
 		}
 
 
-		public event _IDictionaryViewEvents_AddDictionaryEventHandler AddDictionary
+		public void add_AddDictionary(_IDictionaryViewEvents_AddDictionaryEventHandler value)
 		{
-			add
+			lock (this)
 			{
-				lock (this)
-				{
-					_IDictionaryViewEvents_SinkHelper helper = Advise();
-					helper.m_AddDictionaryDelegate = value;
-					// This has to follow Advise, because Advise may be what creates the list.
-					m_aEventSinkHelpers.Add(helper);
-				}
+				_IDictionaryViewEvents_SinkHelper helper = Advise();
+				helper.m_AddDictionaryDelegate = value;
+				// This has to follow Advise, because Advise may be what creates the list.
+				m_aEventSinkHelpers.Add(helper);
 			}
-			remove
+		}
+
+
+		public void remove_AddDictionary(_IDictionaryViewEvents_AddDictionaryEventHandler value)
+		{
+			lock (this)
 			{
-				lock (this)
+				// The list is null when nothing is subscribed, and the removal is then
+				// ignored.
+				if (m_aEventSinkHelpers == null)
 				{
-					// The list is null when nothing is subscribed, and the removal is then
-					// ignored.
-					if (m_aEventSinkHelpers == null)
+					return;
+				}
+				int count = m_aEventSinkHelpers.Count;
+				for (int i = 0; i < count; i++)
+				{
+					_IDictionaryViewEvents_SinkHelper helper = (_IDictionaryViewEvents_SinkHelper) m_aEventSinkHelpers[i];
+					if (helper.m_AddDictionaryDelegate != null && helper.m_AddDictionaryDelegate.Equals(value))
 					{
-						return;
-					}
-					int count = m_aEventSinkHelpers.Count;
-					for (int i = 0; i < count; i++)
-					{
-						_IDictionaryViewEvents_SinkHelper helper = (_IDictionaryViewEvents_SinkHelper) m_aEventSinkHelpers[i];
-						if (helper.m_AddDictionaryDelegate != null && helper.m_AddDictionaryDelegate.Equals(value))
-						{
-							Unadvise(i, helper, count);
-							// The loop stops at the first match because RemoveAt shifts the later
-							// entries. A handler that was added twice needs two removals.
-							break;
-						}
+						Unadvise(i, helper, count);
+						// The loop stops at the first match because RemoveAt shifts the later
+						// entries. A handler that was added twice needs two removals.
+						break;
 					}
 				}
 			}
 		}
 
 
-		public event _IDictionaryViewEvents_DictionaryChangedEventHandler DictionaryChanged
+		public void add_DictionaryChanged(_IDictionaryViewEvents_DictionaryChangedEventHandler value)
 		{
-			add
+			lock (this)
 			{
-				lock (this)
-				{
-					_IDictionaryViewEvents_SinkHelper helper = Advise();
-					helper.m_DictionaryChangedDelegate = value;
-					m_aEventSinkHelpers.Add(helper);
-				}
+				_IDictionaryViewEvents_SinkHelper helper = Advise();
+				helper.m_DictionaryChangedDelegate = value;
+				m_aEventSinkHelpers.Add(helper);
 			}
-			remove
+		}
+
+
+		public void remove_DictionaryChanged(_IDictionaryViewEvents_DictionaryChangedEventHandler value)
+		{
+			lock (this)
 			{
-				lock (this)
+				if (m_aEventSinkHelpers == null)
 				{
-					if (m_aEventSinkHelpers == null)
+					return;
+				}
+				int count = m_aEventSinkHelpers.Count;
+				for (int i = 0; i < count; i++)
+				{
+					_IDictionaryViewEvents_SinkHelper helper = (_IDictionaryViewEvents_SinkHelper) m_aEventSinkHelpers[i];
+					if (helper.m_DictionaryChangedDelegate != null && helper.m_DictionaryChangedDelegate.Equals(value))
 					{
-						return;
-					}
-					int count = m_aEventSinkHelpers.Count;
-					for (int i = 0; i < count; i++)
-					{
-						_IDictionaryViewEvents_SinkHelper helper = (_IDictionaryViewEvents_SinkHelper) m_aEventSinkHelpers[i];
-						if (helper.m_DictionaryChangedDelegate != null && helper.m_DictionaryChangedDelegate.Equals(value))
-						{
-							Unadvise(i, helper, count);
-							break;
-						}
+						Unadvise(i, helper, count);
+						break;
 					}
 				}
 			}
 		}
 
 
-		public event _IDictionaryViewEvents_DictionaryChangingEventHandler DictionaryChanging
+		public void add_DictionaryChanging(_IDictionaryViewEvents_DictionaryChangingEventHandler value)
 		{
-			add
+			lock (this)
 			{
-				lock (this)
-				{
-					_IDictionaryViewEvents_SinkHelper helper = Advise();
-					helper.m_DictionaryChangingDelegate = value;
-					m_aEventSinkHelpers.Add(helper);
-				}
+				_IDictionaryViewEvents_SinkHelper helper = Advise();
+				helper.m_DictionaryChangingDelegate = value;
+				m_aEventSinkHelpers.Add(helper);
 			}
-			remove
+		}
+
+
+		public void remove_DictionaryChanging(_IDictionaryViewEvents_DictionaryChangingEventHandler value)
+		{
+			lock (this)
 			{
-				lock (this)
+				if (m_aEventSinkHelpers == null)
 				{
-					if (m_aEventSinkHelpers == null)
+					return;
+				}
+				int count = m_aEventSinkHelpers.Count;
+				for (int i = 0; i < count; i++)
+				{
+					_IDictionaryViewEvents_SinkHelper helper = (_IDictionaryViewEvents_SinkHelper) m_aEventSinkHelpers[i];
+					if (helper.m_DictionaryChangingDelegate != null && helper.m_DictionaryChangingDelegate.Equals(value))
 					{
-						return;
-					}
-					int count = m_aEventSinkHelpers.Count;
-					for (int i = 0; i < count; i++)
-					{
-						_IDictionaryViewEvents_SinkHelper helper = (_IDictionaryViewEvents_SinkHelper) m_aEventSinkHelpers[i];
-						if (helper.m_DictionaryChangingDelegate != null && helper.m_DictionaryChangingDelegate.Equals(value))
-						{
-							Unadvise(i, helper, count);
-							break;
-						}
+						Unadvise(i, helper, count);
+						break;
 					}
 				}
 			}

@@ -62,5 +62,47 @@ namespace MediumWeightVisualsLib
         public virtual extern void SetCommandHelpID([In] int CommandID, [In] int HelpID);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SetHelpID([In] int HelpID);
+        /// <summary>
+        /// Members of the _Event interfaces this class lists. The runtime routes each one to the
+        /// event provider that its interface's ComEventInterface names.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_AddDictionary(_IDictionaryViewEvents_AddDictionaryEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_AddDictionary(_IDictionaryViewEvents_AddDictionaryEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DictionaryChanged(_IDictionaryViewEvents_DictionaryChangedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DictionaryChanged(_IDictionaryViewEvents_DictionaryChangedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DictionaryChanging(_IDictionaryViewEvents_DictionaryChangingEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DictionaryChanging(_IDictionaryViewEvents_DictionaryChangingEventHandler handler);
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IDictionaryViewEvents_AddDictionaryEventHandler AddDictionary;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IDictionaryViewEvents_DictionaryChangedEventHandler DictionaryChanged;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IDictionaryViewEvents_DictionaryChangingEventHandler DictionaryChanging;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SetMessageString(ICmnVisualUIHelperCallback_SetMessageStringEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SetMessageString(ICmnVisualUIHelperCallback_SetMessageStringEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SetHelp(ICmnVisualUIHelperCallback_SetHelpEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SetHelp(ICmnVisualUIHelperCallback_SetHelpEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SetToolTip(ICmnVisualUIHelperCallback_SetToolTipEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SetToolTip(ICmnVisualUIHelperCallback_SetToolTipEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_EnterModal(ICmnVisualUIHelperCallback_EnterModalEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_EnterModal(ICmnVisualUIHelperCallback_EnterModalEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_LeaveModal(ICmnVisualUIHelperCallback_LeaveModalEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_LeaveModal(ICmnVisualUIHelperCallback_LeaveModalEventHandler handler);
     }
 }

@@ -82,5 +82,77 @@ namespace MediumWeightVisualsLib
         public virtual extern void GetCommandState([In] int CommandID, out bool Enabled, out bool Checked);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void ExecuteCommand([In] int CommandID);
+        /// <summary>
+        /// Members of the _Event interfaces this class lists. The runtime routes each one to the
+        /// event provider that its interface's ComEventInterface names.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SelectedDocumentChanged(_IDocumentViewEvents_SelectedDocumentChangedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SelectedDocumentChanged(_IDocumentViewEvents_SelectedDocumentChangedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DocumentTitleChanged(_IDocumentViewEvents_DocumentTitleChangedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DocumentTitleChanged(_IDocumentViewEvents_DocumentTitleChangedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_CloseDocument(_IDocumentViewEvents_CloseDocumentEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_CloseDocument(_IDocumentViewEvents_CloseDocumentEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_RegisterDocument(_IDocumentViewEvents_RegisterDocumentEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_RegisterDocument(_IDocumentViewEvents_RegisterDocumentEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_UnregisterDocument(_IDocumentViewEvents_UnregisterDocumentEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_UnregisterDocument(_IDocumentViewEvents_UnregisterDocumentEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_RemovePages(_IDocumentViewEvents_RemovePagesEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_RemovePages(_IDocumentViewEvents_RemovePagesEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SelectedDocumentChanged(IDocumentViewEvents_SelectedDocumentChangedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SelectedDocumentChanged(IDocumentViewEvents_SelectedDocumentChangedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DocumentTitleChanged(IDocumentViewEvents_DocumentTitleChangedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DocumentTitleChanged(IDocumentViewEvents_DocumentTitleChangedEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_CloseDocument(IDocumentViewEvents_CloseDocumentEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_CloseDocument(IDocumentViewEvents_CloseDocumentEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_RegisterDocument(IDocumentViewEvents_RegisterDocumentEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_RegisterDocument(IDocumentViewEvents_RegisterDocumentEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_UnregisterDocument(IDocumentViewEvents_UnregisterDocumentEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_UnregisterDocument(IDocumentViewEvents_UnregisterDocumentEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_RemovePages(IDocumentViewEvents_RemovePagesEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_RemovePages(IDocumentViewEvents_RemovePagesEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SetMessageString(ICmnVisualUIHelperCallback_SetMessageStringEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SetMessageString(ICmnVisualUIHelperCallback_SetMessageStringEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SetHelp(ICmnVisualUIHelperCallback_SetHelpEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SetHelp(ICmnVisualUIHelperCallback_SetHelpEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SetToolTip(ICmnVisualUIHelperCallback_SetToolTipEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SetToolTip(ICmnVisualUIHelperCallback_SetToolTipEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_EnterModal(ICmnVisualUIHelperCallback_EnterModalEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_EnterModal(ICmnVisualUIHelperCallback_EnterModalEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_LeaveModal(ICmnVisualUIHelperCallback_LeaveModalEventHandler handler);
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_LeaveModal(ICmnVisualUIHelperCallback_LeaveModalEventHandler handler);
     }
 }

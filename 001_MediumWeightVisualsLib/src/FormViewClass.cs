@@ -62,11 +62,11 @@ namespace MediumWeightVisualsLib
 			public virtual extern void Int_Detach();
 
 		/// <summary>
-		/// Declared LONG_PTR but marshaled as int, so it holds only 32 bits.
+		/// Declared LONG_PTR and marshaled as a 64-bit long, like ICmnVisualUIHelper.GetMenu.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
 			[return: ComAliasName("MediumWeightVisualsLib.LONG_PTR")]
-			public virtual extern int GetMenu([In] int CommandID);
+			public virtual extern long GetMenu([In] int CommandID);
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 			[return: MarshalAs(UnmanagedType.BStr)]
@@ -90,5 +90,93 @@ namespace MediumWeightVisualsLib
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 			public virtual extern void SetHelpID([In] int HelpID);
+
+		/// <summary>
+		/// Members of the _Event interfaces this class lists. The runtime routes each one to the
+		/// event provider that its interface's ComEventInterface names.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void add_AddingCommand(_IFormViewEvents_AddingCommandEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void remove_AddingCommand(_IFormViewEvents_AddingCommandEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void add_ClosingLibrary(_IFormViewEvents_ClosingLibraryEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void remove_ClosingLibrary(_IFormViewEvents_ClosingLibraryEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void add_SettingPageZones(_IFormViewEvents_SettingPageZonesEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void remove_SettingPageZones(_IFormViewEvents_SettingPageZonesEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void add_ApplyingTemplate(_IFormViewEvents_ApplyingTemplateEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void remove_ApplyingTemplate(_IFormViewEvents_ApplyingTemplateEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void add_AddingCommand(IFormViewEvents_AddingCommandEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void remove_AddingCommand(IFormViewEvents_AddingCommandEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void add_ClosingLibrary(IFormViewEvents_ClosingLibraryEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void remove_ClosingLibrary(IFormViewEvents_ClosingLibraryEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void add_SettingPageZones(IFormViewEvents_SettingPageZonesEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void remove_SettingPageZones(IFormViewEvents_SettingPageZonesEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void add_ApplyingTemplate(IFormViewEvents_ApplyingTemplateEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void remove_ApplyingTemplate(IFormViewEvents_ApplyingTemplateEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void add_StartingWorkflow(IFormViewEvents_StartingWorkflowEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void remove_StartingWorkflow(IFormViewEvents_StartingWorkflowEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void add_SetMessageString(ICmnVisualUIHelperCallback_SetMessageStringEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void remove_SetMessageString(ICmnVisualUIHelperCallback_SetMessageStringEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void add_SetHelp(ICmnVisualUIHelperCallback_SetHelpEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void remove_SetHelp(ICmnVisualUIHelperCallback_SetHelpEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void add_SetToolTip(ICmnVisualUIHelperCallback_SetToolTipEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void remove_SetToolTip(ICmnVisualUIHelperCallback_SetToolTipEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void add_EnterModal(ICmnVisualUIHelperCallback_EnterModalEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void remove_EnterModal(ICmnVisualUIHelperCallback_EnterModalEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void add_LeaveModal(ICmnVisualUIHelperCallback_LeaveModalEventHandler handler);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+			public virtual extern void remove_LeaveModal(ICmnVisualUIHelperCallback_LeaveModalEventHandler handler);
 	}
 }

@@ -275,5 +275,19 @@ namespace MediumWeightVisualsLib {
       this.Finalize();
       System.GC.SuppressFinalize(this);
     }
+    private void Finalize() {
+      lock (this) {
+        if ((this.m_ConnectionPoint != null)) {
+          if ((this.m_aEventSinkHelpers != null)) {
+            foreach (ICmnVisualUIHelperCallback_SinkHelper eventSinkHelper in this.m_aEventSinkHelpers) {
+              this.m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+            }
+            this.m_aEventSinkHelpers = null;
+          }
+          Marshal.ReleaseComObject(this.m_ConnectionPoint);
+          this.m_ConnectionPoint = null;
+        }
+      }
+    }
   }
 }

@@ -80,5 +80,24 @@ namespace MediumWeightVisualsLib
 			Finalize();
 			GC.SuppressFinalize(this);
 		}
+		private void Finalize()
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					if (m_aEventSinkHelpers != null)
+					{
+						foreach (IMachineCloser_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						{
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						}
+						m_aEventSinkHelpers = null;
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+				}
+			}
+		}
 	}
 }

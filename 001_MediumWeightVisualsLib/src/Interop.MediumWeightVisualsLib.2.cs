@@ -198,6 +198,75 @@ namespace MediumWeightVisualsLib {
         public extern virtual void SetHelpID([In()] int HelpID);
         
         #endregion
+
+        #region _ILanguageViewEvents_Event Members
+        
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern virtual void add_AddLanguage(_ILanguageViewEvents_AddLanguageEventHandler handler);
+        
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern virtual void remove_AddLanguage(_ILanguageViewEvents_AddLanguageEventHandler handler);
+        
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern virtual void add_LanguageChanged(_ILanguageViewEvents_LanguageChangedEventHandler handler);
+        
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern virtual void remove_LanguageChanged(_ILanguageViewEvents_LanguageChangedEventHandler handler);
+        
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern virtual void add_LanguageChanging(_ILanguageViewEvents_LanguageChangingEventHandler handler);
+        
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern virtual void remove_LanguageChanging(_ILanguageViewEvents_LanguageChangingEventHandler handler);
+        
+        #endregion
+
+        #region ILanguageViewEvents_Event Members
+        
+        [method: MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern virtual event ILanguageViewEvents_AddLanguageEventHandler AddLanguage;
+        
+        [method: MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern virtual event ILanguageViewEvents_LanguageChangedEventHandler LanguageChanged;
+        
+        [method: MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern virtual event ILanguageViewEvents_LanguageChangingEventHandler LanguageChanging;
+        
+        #endregion
+
+        #region ICmnVisualUIHelperCallback_Event Members
+        
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern virtual void add_SetMessageString(ICmnVisualUIHelperCallback_SetMessageStringEventHandler handler);
+        
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern virtual void remove_SetMessageString(ICmnVisualUIHelperCallback_SetMessageStringEventHandler handler);
+        
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern virtual void add_SetHelp(ICmnVisualUIHelperCallback_SetHelpEventHandler handler);
+        
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern virtual void remove_SetHelp(ICmnVisualUIHelperCallback_SetHelpEventHandler handler);
+        
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern virtual void add_SetToolTip(ICmnVisualUIHelperCallback_SetToolTipEventHandler handler);
+        
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern virtual void remove_SetToolTip(ICmnVisualUIHelperCallback_SetToolTipEventHandler handler);
+        
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern virtual void add_EnterModal(ICmnVisualUIHelperCallback_EnterModalEventHandler handler);
+        
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern virtual void remove_EnterModal(ICmnVisualUIHelperCallback_EnterModalEventHandler handler);
+        
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern virtual void add_LeaveModal(ICmnVisualUIHelperCallback_LeaveModalEventHandler handler);
+        
+        [MethodImplAttribute(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern virtual void remove_LeaveModal(ICmnVisualUIHelperCallback_LeaveModalEventHandler handler);
+        
+        #endregion
     }
     
     [ComVisible(false)]

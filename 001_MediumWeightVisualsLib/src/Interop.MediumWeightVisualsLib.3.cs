@@ -145,6 +145,230 @@ namespace MediumWeightVisualsLib
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void ResourceSelectionChanged([In()] RESOURCE_TYPE Type, [In()] [MarshalAs(UnmanagedType.Struct)] object Resource);
+
+        // Members of the _Event interfaces this class lists. The runtime routes each one to the
+        // event provider that its interface's ComEventInterface names.
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_AdviseSize(_IWorkflowBarEvents_AdviseSizeEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_AdviseSize(_IWorkflowBarEvents_AdviseSizeEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_AddingCommand(_IWorkflowBarEvents_AddingCommandEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_AddingCommand(_IWorkflowBarEvents_AddingCommandEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_CommandSelected(_IWorkflowBarEvents_CommandSelectedEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_CommandSelected(_IWorkflowBarEvents_CommandSelectedEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_StartingWorkflow(_IWorkflowBarEvents_StartingWorkflowEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_StartingWorkflow(_IWorkflowBarEvents_StartingWorkflowEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_AdviseSize(IWorkflowBarEvents_AdviseSizeEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_AdviseSize(IWorkflowBarEvents_AdviseSizeEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_AddingCommand(IWorkflowBarEvents_AddingCommandEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_AddingCommand(IWorkflowBarEvents_AddingCommandEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_CommandSelected(IWorkflowBarEvents_CommandSelectedEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_CommandSelected(IWorkflowBarEvents_CommandSelectedEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_StartingWorkflow(IWorkflowBarEvents_StartingWorkflowEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_StartingWorkflow(IWorkflowBarEvents_StartingWorkflowEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_CreateWorkflow(_IWorkflowCreator_CreateWorkflowEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_CreateWorkflow(_IWorkflowCreator_CreateWorkflowEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_CreateWorkflow(IWorkflowCreator_CreateWorkflowEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_CreateWorkflow(IWorkflowCreator_CreateWorkflowEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ImportWorkflow(_IWorkflowImporter_ImportWorkflowEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ImportWorkflow(_IWorkflowImporter_ImportWorkflowEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ImportWorkflow(IWorkflowImporter_ImportWorkflowEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ImportWorkflow(IWorkflowImporter_ImportWorkflowEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ModifyWorkflow(_IWorkflowModifier_ModifyWorkflowEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ModifyWorkflow(_IWorkflowModifier_ModifyWorkflowEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ModifyWorkflow(IWorkflowModifier_ModifyWorkflowEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ModifyWorkflow(IWorkflowModifier_ModifyWorkflowEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_CreateDocument(_IDocumentCreator_CreateDocumentEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_CreateDocument(_IDocumentCreator_CreateDocumentEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_CreateDocument(IDocumentCreator_CreateDocumentEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_CreateDocument(IDocumentCreator_CreateDocumentEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_CreateScanner(_IScannerCreator_CreateScannerEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_CreateScanner(_IScannerCreator_CreateScannerEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_CreateScanner(IScannerCreator_CreateScannerEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_CreateScanner(IScannerCreator_CreateScannerEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_CloseDocument(_IDocumentCloser_CloseDocumentEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_CloseDocument(_IDocumentCloser_CloseDocumentEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_CloseDocument(IDocumentCloser_CloseDocumentEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_CloseDocument(IDocumentCloser_CloseDocumentEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_CloseApplication(_IApplicationCloser_CloseApplicationEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_CloseApplication(_IApplicationCloser_CloseApplicationEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_CloseApplication(IApplicationCloser_CloseApplicationEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_CloseApplication(IApplicationCloser_CloseApplicationEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_CloseMachine(_IMachineCloser_CloseMachineEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_CloseMachine(_IMachineCloser_CloseMachineEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_CloseMachine(IMachineCloser_CloseMachineEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_CloseMachine(IMachineCloser_CloseMachineEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_GetResources(_IResourceProvider_GetResourcesEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_GetResources(_IResourceProvider_GetResourcesEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ResourceCreated(_IResourceProvider_ResourceCreatedEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ResourceCreated(_IResourceProvider_ResourceCreatedEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ResourceChanged(_IResourceProvider_ResourceChangedEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ResourceChanged(_IResourceProvider_ResourceChangedEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ResourceSelectionChanged(_IResourceProvider_ResourceSelectionChangedEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ResourceSelectionChanged(_IResourceProvider_ResourceSelectionChangedEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_GetResources(IResourceProvider_GetResourcesEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_GetResources(IResourceProvider_GetResourcesEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ResourceCreated(IResourceProvider_ResourceCreatedEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ResourceCreated(IResourceProvider_ResourceCreatedEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ResourceChanged(IResourceProvider_ResourceChangedEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ResourceChanged(IResourceProvider_ResourceChangedEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ResourceSelectionChanged(IResourceProvider_ResourceSelectionChangedEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ResourceSelectionChanged(IResourceProvider_ResourceSelectionChangedEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SetMessageString(ICmnVisualUIHelperCallback_SetMessageStringEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SetMessageString(ICmnVisualUIHelperCallback_SetMessageStringEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SetHelp(ICmnVisualUIHelperCallback_SetHelpEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SetHelp(ICmnVisualUIHelperCallback_SetHelpEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SetToolTip(ICmnVisualUIHelperCallback_SetToolTipEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SetToolTip(ICmnVisualUIHelperCallback_SetToolTipEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_EnterModal(ICmnVisualUIHelperCallback_EnterModalEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_EnterModal(ICmnVisualUIHelperCallback_EnterModalEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_LeaveModal(ICmnVisualUIHelperCallback_LeaveModalEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_LeaveModal(ICmnVisualUIHelperCallback_LeaveModalEventHandler handler);
     }
     
     /// <summary>
@@ -281,8 +505,8 @@ namespace MediumWeightVisualsLib
         void DictionaryChanged([In()] int Language, [In()] int ID, [In()] [MarshalAs(UnmanagedType.BStr)] string Name, [In()] bool Enabled);
         
         /// <summary>
-        /// Only the Changing notification has a delegate declared here; DictionaryChanged and
-        /// AddDictionary have none.
+        /// Only the Changing notification has its delegate declared here; those of DictionaryChanged
+        /// and AddDictionary are in EventHandlers.cs.
         /// </summary>
         [DispId(222)]
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -188,12 +188,32 @@ namespace MediumWeightVisualsLib
         }
 
         /// <summary>
-        /// This only suppresses finalization. Sinks stay advised until each handler is removed
-        /// through the remove methods.
+        /// Unadvises every sink and releases the connection point.
         /// </summary>
         public void Dispose()
         {
+            Finalize();
             GC.SuppressFinalize(this);
+        }
+
+        private void Finalize()
+        {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        foreach (IWFInfoViewEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+                        {
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        }
+                        this.m_aEventSinkHelpers = null;
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                }
+            }
         }
     }
 
@@ -554,11 +574,32 @@ namespace MediumWeightVisualsLib
         }
 
         /// <summary>
-        /// Does not unadvise anything. Connections end only through the remove methods.
+        /// Unadvises every sink and releases the connection point.
         /// </summary>
         public void Dispose()
         {
+            Finalize();
             GC.SuppressFinalize(this);
+        }
+
+        private void Finalize()
+        {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        foreach (_IWorkflowBarEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+                        {
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        }
+                        this.m_aEventSinkHelpers = null;
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                }
+            }
         }
     }
 
@@ -878,9 +919,33 @@ namespace MediumWeightVisualsLib
             this.m_wkConnectionPointContainer = new WeakReference((IConnectionPointContainer)container, false);
         }
 
+        /// <summary>
+        /// Unadvises every sink and releases the connection point.
+        /// </summary>
         public void Dispose()
         {
+            Finalize();
             GC.SuppressFinalize(this);
+        }
+
+        private void Finalize()
+        {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        foreach (IWorkflowBarEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+                        {
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        }
+                        this.m_aEventSinkHelpers = null;
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                }
+            }
         }
     }
 
@@ -1003,11 +1068,32 @@ namespace MediumWeightVisualsLib
         }
 
         /// <summary>
-        /// Only suppresses finalization. Advised sinks stay connected until removed.
+        /// Unadvises every sink and releases the connection point.
         /// </summary>
         public void Dispose()
         {
+            Finalize();
             GC.SuppressFinalize(this);
+        }
+
+        private void Finalize()
+        {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        foreach (_IWorkflowCreator_SinkHelper helper in this.m_aEventSinkHelpers)
+                        {
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        }
+                        this.m_aEventSinkHelpers = null;
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                }
+            }
         }
     }
 

@@ -27,12 +27,13 @@ namespace MediumWeightVisualsLib
 		/// The handler's parameter is out, so it must assign a value. That value goes back to the
 		/// native caller through _p1.
 		/// </summary>
-		public void GetResources(RESOURCE_TYPE _p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] ref object _p1)
+		public void GetResources(RESOURCE_TYPE _p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] out object _p1)
 		{
 			// A null delegate means this sink was advised for a different event. Returning without
 			// a call is the normal case.
 			if (m_GetResourcesDelegate == null)
 			{
+				_p1 = null;
 				return;
 			}
 			m_GetResourcesDelegate((MediumWeightVisualsLib.RESOURCE_TYPE )_p0, out _p1);
@@ -349,6 +350,25 @@ namespace MediumWeightVisualsLib
 			Finalize();
 			System.GC.SuppressFinalize(this);
 		}
+		private void Finalize()
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					if (m_aEventSinkHelpers != null)
+					{
+						foreach (_IResourceProvider_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						{
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						}
+						m_aEventSinkHelpers = null;
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+					m_ConnectionPoint = null;
+				}
+			}
+		}
 	}
 
 	/// <summary>
@@ -664,6 +684,25 @@ namespace MediumWeightVisualsLib
 			Finalize();
 			System.GC.SuppressFinalize(this);
 		}
+		private void Finalize()
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					if (m_aEventSinkHelpers != null)
+					{
+						foreach (IResourceProvider_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						{
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						}
+						m_aEventSinkHelpers = null;
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+					m_ConnectionPoint = null;
+				}
+			}
+		}
 	}
 
 	/// <summary>
@@ -912,6 +951,25 @@ namespace MediumWeightVisualsLib
 			// Cleanup runs once here, and finalization is then suppressed.
 			Finalize();
 			System.GC.SuppressFinalize(this);
+		}
+		private void Finalize()
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint != null)
+				{
+					if (m_aEventSinkHelpers != null)
+					{
+						foreach (_ILanguageViewEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						{
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						}
+						m_aEventSinkHelpers = null;
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+					m_ConnectionPoint = null;
+				}
+			}
 		}
 	}
 

@@ -220,6 +220,20 @@ namespace MediumWeightVisualsLib {
             this.Finalize();
             System.GC.SuppressFinalize(this);
         }
+        private void Finalize() {
+            lock (this) {
+                if ((m_ConnectionPoint != null)) {
+                    if ((m_aEventSinkHelpers != null)) {
+                        foreach (_IWFInfoViewEvents_SinkHelper sinkHelper in m_aEventSinkHelpers) {
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                        }
+                        m_aEventSinkHelpers = null;
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                }
+            }
+        }
     }
 
     internal sealed partial class _IConvertersViewEvents_EventProvider : _IConvertersViewEvents_Event, System.IDisposable {
@@ -465,6 +479,20 @@ namespace MediumWeightVisualsLib {
             this.Finalize();
             System.GC.SuppressFinalize(this);
         }
+        private void Finalize() {
+            lock (this) {
+                if ((m_ConnectionPoint != null)) {
+                    if ((m_aEventSinkHelpers != null)) {
+                        foreach (_IConvertersViewEvents_SinkHelper sinkHelper in m_aEventSinkHelpers) {
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                        }
+                        m_aEventSinkHelpers = null;
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                }
+            }
+        }
     }
 
     internal sealed partial class IConvertersViewEvents_EventProvider : IConvertersViewEvents_Event, System.IDisposable {
@@ -707,6 +735,20 @@ namespace MediumWeightVisualsLib {
             // finalizer again.
             this.Finalize();
             System.GC.SuppressFinalize(this);
+        }
+        private void Finalize() {
+            lock (this) {
+                if ((m_ConnectionPoint != null)) {
+                    if ((m_aEventSinkHelpers != null)) {
+                        foreach (IConvertersViewEvents_SinkHelper sinkHelper in m_aEventSinkHelpers) {
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                        }
+                        m_aEventSinkHelpers = null;
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                }
+            }
         }
     }
 

@@ -117,6 +117,20 @@ public void Dispose() {
 Finalize();
 GC.SuppressFinalize((object)this);
 }
+private void Finalize() {
+lock (this) {
+if (this.m_ConnectionPoint != null) {
+if (this.m_aEventSinkHelpers != null) {
+foreach (IWorkflowCreator_SinkHelper IWorkflowCreator_SinkHelper in this.m_aEventSinkHelpers) {
+this.m_ConnectionPoint.Unadvise(IWorkflowCreator_SinkHelper.m_dwCookie);
+}
+this.m_aEventSinkHelpers = null;
+}
+Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+this.m_ConnectionPoint = null;
+}
+}
+}
 }
 
 /// <summary>
@@ -221,6 +235,20 @@ public void Dispose() {
 Finalize();
 GC.SuppressFinalize((object)this);
 }
+private void Finalize() {
+lock (this) {
+if (this.m_ConnectionPoint != null) {
+if (this.m_aEventSinkHelpers != null) {
+foreach (_IWorkflowImporter_SinkHelper _IWorkflowImporter_SinkHelper in this.m_aEventSinkHelpers) {
+this.m_ConnectionPoint.Unadvise(_IWorkflowImporter_SinkHelper.m_dwCookie);
+}
+this.m_aEventSinkHelpers = null;
+}
+Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+this.m_ConnectionPoint = null;
+}
+}
+}
 }
 
 [TypeLibType(TypeLibTypeFlags.FHidden)]
@@ -314,6 +342,20 @@ this.m_wkConnectionPointContainer = new System.WeakReference((IConnectionPointCo
 public void Dispose() {
 Finalize();
 GC.SuppressFinalize((object)this);
+}
+private void Finalize() {
+lock (this) {
+if (this.m_ConnectionPoint != null) {
+if (this.m_aEventSinkHelpers != null) {
+foreach (IWorkflowImporter_SinkHelper IWorkflowImporter_SinkHelper in this.m_aEventSinkHelpers) {
+this.m_ConnectionPoint.Unadvise(IWorkflowImporter_SinkHelper.m_dwCookie);
+}
+this.m_aEventSinkHelpers = null;
+}
+Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+this.m_ConnectionPoint = null;
+}
+}
 }
 }
 
@@ -411,6 +453,20 @@ public void Dispose() {
 Finalize();
 GC.SuppressFinalize((object)this);
 }
+private void Finalize() {
+lock (this) {
+if (this.m_ConnectionPoint != null) {
+if (this.m_aEventSinkHelpers != null) {
+foreach (_IWorkflowModifier_SinkHelper _IWorkflowModifier_SinkHelper in this.m_aEventSinkHelpers) {
+this.m_ConnectionPoint.Unadvise(_IWorkflowModifier_SinkHelper.m_dwCookie);
+}
+this.m_aEventSinkHelpers = null;
+}
+Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+this.m_ConnectionPoint = null;
+}
+}
+}
 }
 
 [ClassInterface(ClassInterfaceType.None)]
@@ -503,6 +559,20 @@ this.m_wkConnectionPointContainer = new System.WeakReference((IConnectionPointCo
 public void Dispose() {
 Finalize();
 GC.SuppressFinalize((object)this);
+}
+private void Finalize() {
+lock (this) {
+if (this.m_ConnectionPoint != null) {
+if (this.m_aEventSinkHelpers != null) {
+foreach (IWorkflowModifier_SinkHelper IWorkflowModifier_SinkHelper in this.m_aEventSinkHelpers) {
+this.m_ConnectionPoint.Unadvise(IWorkflowModifier_SinkHelper.m_dwCookie);
+}
+this.m_aEventSinkHelpers = null;
+}
+Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+this.m_ConnectionPoint = null;
+}
+}
 }
 }
 
@@ -598,6 +668,20 @@ public void Dispose() {
 Finalize();
 GC.SuppressFinalize((object)this);
 }
+private void Finalize() {
+lock (this) {
+if (this.m_ConnectionPoint != null) {
+if (this.m_aEventSinkHelpers != null) {
+foreach (_IDocumentCreator_SinkHelper _IDocumentCreator_SinkHelper in this.m_aEventSinkHelpers) {
+this.m_ConnectionPoint.Unadvise(_IDocumentCreator_SinkHelper.m_dwCookie);
+}
+this.m_aEventSinkHelpers = null;
+}
+Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+this.m_ConnectionPoint = null;
+}
+}
+}
 }
 
 [TypeLibType(TypeLibTypeFlags.FHidden)]
@@ -691,6 +775,20 @@ this.m_wkConnectionPointContainer = new System.WeakReference((IConnectionPointCo
 public void Dispose() {
 Finalize();
 GC.SuppressFinalize((object)this);
+}
+private void Finalize() {
+lock (this) {
+if (this.m_ConnectionPoint != null) {
+if (this.m_aEventSinkHelpers != null) {
+foreach (IDocumentCreator_SinkHelper IDocumentCreator_SinkHelper in this.m_aEventSinkHelpers) {
+this.m_ConnectionPoint.Unadvise(IDocumentCreator_SinkHelper.m_dwCookie);
+}
+this.m_aEventSinkHelpers = null;
+}
+Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+this.m_ConnectionPoint = null;
+}
+}
 }
 }
 

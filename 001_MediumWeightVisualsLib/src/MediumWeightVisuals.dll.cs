@@ -96,6 +96,112 @@ namespace MediumWeightVisualsLib {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SetHelpID([In] int HelpID) ;
+        
+        /// <summary>
+        /// Members of the _Event interfaces this class lists. The runtime routes each one to the
+        /// event provider that its interface's ComEventInterface names.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SetLineCount(_ICharacterBarEvents_SetLineCountEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SetLineCount(_ICharacterBarEvents_SetLineCountEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_Character(_ICharacterBarEvents_CharacterEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Character(_ICharacterBarEvents_CharacterEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_AddRange(_ICharacterBarEvents_AddRangeEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_AddRange(_ICharacterBarEvents_AddRangeEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_RangeChanged(_ICharacterBarEvents_RangeChangedEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_RangeChanged(_ICharacterBarEvents_RangeChangedEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_RangeChanging(_ICharacterBarEvents_RangeChangingEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_RangeChanging(_ICharacterBarEvents_RangeChangingEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SetLineCount(ICharacterBarEvents_SetLineCountEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SetLineCount(ICharacterBarEvents_SetLineCountEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_Character(ICharacterBarEvents_CharacterEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Character(ICharacterBarEvents_CharacterEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_AddRange(ICharacterBarEvents_AddRangeEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_AddRange(ICharacterBarEvents_AddRangeEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_RangeChanged(ICharacterBarEvents_RangeChangedEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_RangeChanged(ICharacterBarEvents_RangeChangedEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_RangeChanging(ICharacterBarEvents_RangeChangingEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_RangeChanging(ICharacterBarEvents_RangeChangingEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OfflineSupportedCharacters(ICharacterBarEvents_OfflineSupportedCharactersEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OfflineSupportedCharacters(ICharacterBarEvents_OfflineSupportedCharactersEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_OfflineEnabledCharacters(ICharacterBarEvents_OfflineEnabledCharactersEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_OfflineEnabledCharacters(ICharacterBarEvents_OfflineEnabledCharactersEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SetMessageString(ICmnVisualUIHelperCallback_SetMessageStringEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SetMessageString(ICmnVisualUIHelperCallback_SetMessageStringEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SetHelp(ICmnVisualUIHelperCallback_SetHelpEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SetHelp(ICmnVisualUIHelperCallback_SetHelpEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SetToolTip(ICmnVisualUIHelperCallback_SetToolTipEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SetToolTip(ICmnVisualUIHelperCallback_SetToolTipEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_EnterModal(ICmnVisualUIHelperCallback_EnterModalEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_EnterModal(ICmnVisualUIHelperCallback_EnterModalEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_LeaveModal(ICmnVisualUIHelperCallback_LeaveModalEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_LeaveModal(ICmnVisualUIHelperCallback_LeaveModalEventHandler handler) ;
     }
 
     /// <summary>
@@ -168,6 +274,64 @@ namespace MediumWeightVisualsLib {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SetHelpID([In] int HelpID) ;
+        
+        /// <summary>
+        /// Members of the _Event interfaces this class lists. The runtime routes each one to the
+        /// event provider that its interface's ComEventInterface names.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_Modified(_IConverterViewEvents_ModifiedEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Modified(_IConverterViewEvents_ModifiedEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ResetApplied(_IConverterViewEvents_ResetAppliedEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ResetApplied(_IConverterViewEvents_ResetAppliedEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_Modified(IConverterViewEvents_ModifiedEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_Modified(IConverterViewEvents_ModifiedEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ResetApplied(IConverterViewEvents_ResetAppliedEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ResetApplied(IConverterViewEvents_ResetAppliedEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SetMessageString(ICmnVisualUIHelperCallback_SetMessageStringEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SetMessageString(ICmnVisualUIHelperCallback_SetMessageStringEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SetHelp(ICmnVisualUIHelperCallback_SetHelpEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SetHelp(ICmnVisualUIHelperCallback_SetHelpEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SetToolTip(ICmnVisualUIHelperCallback_SetToolTipEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SetToolTip(ICmnVisualUIHelperCallback_SetToolTipEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_EnterModal(ICmnVisualUIHelperCallback_EnterModalEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_EnterModal(ICmnVisualUIHelperCallback_EnterModalEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_LeaveModal(ICmnVisualUIHelperCallback_LeaveModalEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_LeaveModal(ICmnVisualUIHelperCallback_LeaveModalEventHandler handler) ;
     }
 
     /// <summary>
@@ -232,6 +396,100 @@ namespace MediumWeightVisualsLib {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SetHelpID([In] int HelpID) ;
+        
+        /// <summary>
+        /// Members of the _Event interfaces this class lists. The runtime routes each one to the
+        /// event provider that its interface's ComEventInterface names.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_AddConverter(_IConvertersViewEvents_AddConverterEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_AddConverter(_IConvertersViewEvents_AddConverterEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SelectConverter(_IConvertersViewEvents_SelectConverterEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SelectConverter(_IConvertersViewEvents_SelectConverterEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_CloneConverter(_IConvertersViewEvents_CloneConverterEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_CloneConverter(_IConvertersViewEvents_CloneConverterEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_RemoveConverter(_IConvertersViewEvents_RemoveConverterEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_RemoveConverter(_IConvertersViewEvents_RemoveConverterEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_EditConverter(_IConvertersViewEvents_EditConverterEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_EditConverter(_IConvertersViewEvents_EditConverterEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_AddConverter(IConvertersViewEvents_AddConverterEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_AddConverter(IConvertersViewEvents_AddConverterEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SelectConverter(IConvertersViewEvents_SelectConverterEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SelectConverter(IConvertersViewEvents_SelectConverterEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_CloneConverter(IConvertersViewEvents_CloneConverterEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_CloneConverter(IConvertersViewEvents_CloneConverterEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_RemoveConverter(IConvertersViewEvents_RemoveConverterEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_RemoveConverter(IConvertersViewEvents_RemoveConverterEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_EditConverter(IConvertersViewEvents_EditConverterEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_EditConverter(IConvertersViewEvents_EditConverterEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SetMessageString(ICmnVisualUIHelperCallback_SetMessageStringEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SetMessageString(ICmnVisualUIHelperCallback_SetMessageStringEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SetHelp(ICmnVisualUIHelperCallback_SetHelpEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SetHelp(ICmnVisualUIHelperCallback_SetHelpEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SetToolTip(ICmnVisualUIHelperCallback_SetToolTipEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SetToolTip(ICmnVisualUIHelperCallback_SetToolTipEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_EnterModal(ICmnVisualUIHelperCallback_EnterModalEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_EnterModal(ICmnVisualUIHelperCallback_EnterModalEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_LeaveModal(ICmnVisualUIHelperCallback_LeaveModalEventHandler handler) ;
+        
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_LeaveModal(ICmnVisualUIHelperCallback_LeaveModalEventHandler handler) ;
     }
 
     /// <summary>

@@ -103,6 +103,26 @@ namespace MediumWeightVisualsLib
             GC.SuppressFinalize(this);
         }
 
+        private void Finalize()
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    if (m_aEventSinkHelpers != null)
+                    {
+                        foreach (IFontViewEvents_SinkHelper iFontViewEvents_SinkHelper in m_aEventSinkHelpers)
+                        {
+                            m_ConnectionPoint.Unadvise(iFontViewEvents_SinkHelper.m_dwCookie);
+                        }
+                        m_aEventSinkHelpers = null;
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                }
+            }
+        }
+
         /// <summary>
         /// Runs on the first subscription and again after the last subscriber has left, because
         /// removing the last sink clears the connection point.
@@ -365,6 +385,26 @@ namespace MediumWeightVisualsLib
         {
             Finalize();
             GC.SuppressFinalize(this);
+        }
+
+        private void Finalize()
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    if (m_aEventSinkHelpers != null)
+                    {
+                        foreach (_IFontViewEvents_SinkHelper _IFontViewEvents_SinkHelper in m_aEventSinkHelpers)
+                        {
+                            m_ConnectionPoint.Unadvise(_IFontViewEvents_SinkHelper.m_dwCookie);
+                        }
+                        m_aEventSinkHelpers = null;
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                }
+            }
         }
 
         private void Init()

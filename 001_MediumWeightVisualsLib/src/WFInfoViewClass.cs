@@ -74,5 +74,63 @@ namespace MediumWeightVisualsLib {
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SetHelpID([In()] int HelpID);
+
+        /// <summary>
+        /// Members of the _Event interfaces this class lists. The runtime routes each one to the
+        /// event provider that its interface's ComEventInterface names.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SetSeverity(_IWFInfoViewEvents_SetSeverityEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SetSeverity(_IWFInfoViewEvents_SetSeverityEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DisplayString(_IWFInfoViewEvents_DisplayStringEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DisplayString(_IWFInfoViewEvents_DisplayStringEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SetSeverity(IWFInfoViewEvents_SetSeverityEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SetSeverity(IWFInfoViewEvents_SetSeverityEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_DisplayString(IWFInfoViewEvents_DisplayStringEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_DisplayString(IWFInfoViewEvents_DisplayStringEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SetMessageString(ICmnVisualUIHelperCallback_SetMessageStringEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SetMessageString(ICmnVisualUIHelperCallback_SetMessageStringEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SetHelp(ICmnVisualUIHelperCallback_SetHelpEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SetHelp(ICmnVisualUIHelperCallback_SetHelpEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SetToolTip(ICmnVisualUIHelperCallback_SetToolTipEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SetToolTip(ICmnVisualUIHelperCallback_SetToolTipEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_EnterModal(ICmnVisualUIHelperCallback_EnterModalEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_EnterModal(ICmnVisualUIHelperCallback_EnterModalEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_LeaveModal(ICmnVisualUIHelperCallback_LeaveModalEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_LeaveModal(ICmnVisualUIHelperCallback_LeaveModalEventHandler handler);
     }
 }

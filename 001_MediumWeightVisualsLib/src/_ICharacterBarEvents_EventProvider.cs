@@ -293,5 +293,24 @@ namespace MediumWeightVisualsLib
       // Stops the collector from finalizing this object again after Dispose.
       GC.SuppressFinalize(this);
     }
+    private void Finalize()
+    {
+      lock (this)
+      {
+        if (m_ConnectionPoint != null)
+        {
+          if (m_aEventSinkHelpers != null)
+          {
+            foreach (_ICharacterBarEvents_SinkHelper helper in m_aEventSinkHelpers)
+            {
+              m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+            }
+            m_aEventSinkHelpers = null;
+          }
+          Marshal.ReleaseComObject(m_ConnectionPoint);
+          m_ConnectionPoint = null;
+        }
+      }
+    }
   }
 }

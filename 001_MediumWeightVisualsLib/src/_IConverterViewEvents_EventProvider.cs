@@ -182,5 +182,25 @@ namespace MediumWeightVisualsLib
             Finalize();
             GC.SuppressFinalize(this);
         }
+
+        private void Finalize()
+        {
+            lock (this)
+            {
+                if (null != m_ConnectionPoint)
+                {
+                    if (null != m_aEventSinkHelpers)
+                    {
+                        foreach (_IConverterViewEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        {
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                        }
+                        m_aEventSinkHelpers = null;
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                }
+            }
+        }
     }
 }

@@ -503,5 +503,25 @@ namespace MediumWeightVisualsLib
             this.Finalize();
             GC.SuppressFinalize(this);
         }
+
+        private void Finalize()
+        {
+            lock (this)
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        foreach (_IDocumentViewEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+                        {
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        }
+                        this.m_aEventSinkHelpers = null;
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                }
+            }
+        }
     }
 }

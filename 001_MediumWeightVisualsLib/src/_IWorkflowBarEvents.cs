@@ -37,8 +37,7 @@ namespace MediumWeightVisualsLib
         void StartingWorkflow([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object WFHandler, [System.Runtime.InteropServices.In()] WORKFLOWBARMODE Mode, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object Type, [System.Runtime.InteropServices.In()] bool Continued, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.Out()] ref bool SkipDefault, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.Out()] ref bool Cancel);
     }
     /// <summary>
-    /// No delegate matches StartingWorkflow; managed code that needs it has to implement the
-    /// interface itself.
+    /// The StartingWorkflow delegate is declared in EventHandlers.cs.
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void _IWorkflowBarEvents_AddingCommandEventHandler([System.Runtime.InteropServices.In()] WORKFLOWBARCOMMAND Command, [System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.Out()] ref bool Cancel);

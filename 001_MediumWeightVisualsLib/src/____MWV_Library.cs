@@ -347,6 +347,26 @@ namespace MediumWeightVisualsLib
             Finalize();
             GC.SuppressFinalize(this);
         }
+
+        private void Finalize()
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    if (m_aEventSinkHelpers != null)
+                    {
+                        foreach (_IFormViewEvents_SinkHelper helper in m_aEventSinkHelpers)
+                        {
+                            m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        }
+                        m_aEventSinkHelpers = null;
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                }
+            }
+        }
     }
 
     // Partial class containing helper code to faciliate the COM event sink model
@@ -700,6 +720,26 @@ namespace MediumWeightVisualsLib
         {
             Finalize();
             GC.SuppressFinalize(this);
+        }
+
+        private void Finalize()
+        {
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    if (m_aEventSinkHelpers != null)
+                    {
+                        foreach (IFormViewEvents_SinkHelper helper in m_aEventSinkHelpers)
+                        {
+                            m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        }
+                        m_aEventSinkHelpers = null;
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                }
+            }
         }
     }
 
