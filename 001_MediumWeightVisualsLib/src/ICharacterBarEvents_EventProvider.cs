@@ -389,7 +389,6 @@ namespace MediumWeightVisualsLib
     public void Dispose()
     {
       Finalize();
-      // Keeps the collector from finalizing this object a second time after Dispose.
       GC.SuppressFinalize(this);
     }
     private void Finalize()

@@ -345,8 +345,7 @@ namespace MediumWeightVisualsLib
 		}
 		public void Dispose()
 		{
-			// Runs the finalizer's cleanup now, then suppresses finalization so the GC does not
-			// run it a second time.
+			// Runs the cleanup in Finalize now.
 			Finalize();
 			System.GC.SuppressFinalize(this);
 		}
@@ -680,7 +679,7 @@ namespace MediumWeightVisualsLib
 		}
 		public void Dispose()
 		{
-			// Cleanup runs now, and SuppressFinalize stops it from running again.
+			// Cleanup runs now, in Finalize.
 			Finalize();
 			System.GC.SuppressFinalize(this);
 		}
@@ -948,7 +947,7 @@ namespace MediumWeightVisualsLib
 		}
 		public void Dispose()
 		{
-			// Cleanup runs once here, and finalization is then suppressed.
+			// Cleanup runs here, in Finalize.
 			Finalize();
 			System.GC.SuppressFinalize(this);
 		}

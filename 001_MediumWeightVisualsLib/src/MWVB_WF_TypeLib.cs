@@ -215,8 +215,6 @@ namespace MediumWeightVisualsLib {
             m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container)), false);
         }
         public void Dispose() {
-            // SuppressFinalize after the explicit call keeps the runtime from running the
-            // finalizer a second time.
             this.Finalize();
             System.GC.SuppressFinalize(this);
         }
@@ -731,8 +729,6 @@ namespace MediumWeightVisualsLib {
             m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container)), false);
         }
         public void Dispose() {
-            // SuppressFinalize after the explicit call keeps the runtime from running the
-            // finalizer again.
             this.Finalize();
             System.GC.SuppressFinalize(this);
         }

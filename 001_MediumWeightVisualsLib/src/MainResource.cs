@@ -112,8 +112,7 @@ public IWorkflowCreator_EventProvider(Object container) {
 this.m_wkConnectionPointContainer = new System.WeakReference((IConnectionPointContainer)container);
 }
 public void Dispose() {
-// Finalize is called directly, so SuppressFinalize keeps the runtime from calling it a second time
-// when the object is collected.
+// Finalize unadvises every sink and releases the connection point now.
 Finalize();
 GC.SuppressFinalize((object)this);
 }

@@ -94,8 +94,7 @@ namespace MediumWeightVisualsLib
         private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 
         /// <summary>
-        /// SuppressFinalize keeps the finaliser from running again the work already done by the
-        /// Finalize call.
+        /// Unadvises every sink and releases the connection point, through Finalize.
         /// </summary>
         public void Dispose()
         {

@@ -290,7 +290,6 @@ namespace MediumWeightVisualsLib
     public void Dispose()
     {
       Finalize();
-      // Stops the collector from finalizing this object again after Dispose.
       GC.SuppressFinalize(this);
     }
     private void Finalize()

@@ -339,8 +339,7 @@ namespace MediumWeightVisualsLib
         }
 
         /// <summary>
-        /// Teardown runs now through Finalize, and SuppressFinalize then stops the collector from
-        /// running it a second time.
+        /// Teardown runs now through Finalize.
         /// </summary>
         public void Dispose()
         {
@@ -713,8 +712,7 @@ namespace MediumWeightVisualsLib
         }
 
         /// <summary>
-        /// Teardown runs now through Finalize, and SuppressFinalize keeps the collector from
-        /// repeating it.
+        /// Teardown runs now through Finalize.
         /// </summary>
         public void Dispose()
         {
