@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests
 {
   /// <summary>
-  /// Every event of every X_Event interface of 001, run as the runtime wires it: the provider that
+  /// Every event of every X_Event interface of MediumWeightVisualsLib, run as the runtime wires it: the provider that
   /// [ComEventInterface] names is created on a stand-in of a control that lists the source interface,
   /// and the stand-in calls the advised sinks as the control would.
   /// </summary>
