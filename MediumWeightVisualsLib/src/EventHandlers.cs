@@ -29,19 +29,19 @@ namespace MediumWeightVisualsLib
     public delegate void IConvertersViewEvents_EditConverterEventHandler([In, MarshalAs(UnmanagedType.IUnknown)] object Sender, [In, MarshalAs(UnmanagedType.BStr)] string GUID, [In, Out] ref bool Cancel);
 
     [ComVisible(false)]
-    public delegate void _IConvertersViewEvents_AddConverterEventHandler([In, MarshalAs(UnmanagedType.IUnknown)] object TheUnknown1, [In, MarshalAs(UnmanagedType.BStr)] string TheString, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string pNewString, [In, Out] ref bool pAddConverter);
+    public delegate void _IConvertersViewEvents_AddConverterEventHandler([In, MarshalAs(UnmanagedType.IUnknown)] object Sender, [In, MarshalAs(UnmanagedType.BStr)] string GUID, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string pNewString, [In, Out] ref bool pAddConverter);
 
     [ComVisible(false)]
-    public delegate void _IConvertersViewEvents_SelectConverterEventHandler([In, MarshalAs(UnmanagedType.IUnknown)] object TheUnknown1, [In, MarshalAs(UnmanagedType.BStr)] string TheString);
+    public delegate void _IConvertersViewEvents_SelectConverterEventHandler([In, MarshalAs(UnmanagedType.IUnknown)] object Sender, [In, MarshalAs(UnmanagedType.BStr)] string GUID);
 
     [ComVisible(false)]
-    public delegate void _IConvertersViewEvents_CloneConverterEventHandler([In, MarshalAs(UnmanagedType.IUnknown)] object TheUnknown1, [In, MarshalAs(UnmanagedType.BStr)] string TheString, [In, Out] ref bool pCloneConverter);
+    public delegate void _IConvertersViewEvents_CloneConverterEventHandler([In, MarshalAs(UnmanagedType.IUnknown)] object Sender, [In, MarshalAs(UnmanagedType.BStr)] string GUID, [In, Out] ref bool pCloneConverter);
 
     [ComVisible(false)]
-    public delegate void _IConvertersViewEvents_RemoveConverterEventHandler([In, MarshalAs(UnmanagedType.IUnknown)] object TheUnknown1, [In, MarshalAs(UnmanagedType.BStr)] string TheString, [In, Out] ref bool pRemoveConverter);
+    public delegate void _IConvertersViewEvents_RemoveConverterEventHandler([In, MarshalAs(UnmanagedType.IUnknown)] object Sender, [In, MarshalAs(UnmanagedType.BStr)] string GUID, [In, Out] ref bool pRemoveConverter);
 
     [ComVisible(false)]
-    public delegate void _IConvertersViewEvents_EditConverterEventHandler([In, MarshalAs(UnmanagedType.IUnknown)] object TheUnknown1, [In, MarshalAs(UnmanagedType.BStr)] string TheString, [In, Out] ref bool pEditConverter);
+    public delegate void _IConvertersViewEvents_EditConverterEventHandler([In, MarshalAs(UnmanagedType.IUnknown)] object Sender, [In, MarshalAs(UnmanagedType.BStr)] string GUID, [In, Out] ref bool pEditConverter);
 
     /// <summary>
     /// Name and Cancel are by reference, so a handler can rename the new dictionary or refuse it.

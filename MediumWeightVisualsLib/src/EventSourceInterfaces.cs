@@ -118,14 +118,14 @@ namespace MediumWeightVisualsLib
     public interface _IConvertersViewEvents
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void AddConverter([In, MarshalAs(UnmanagedType.IUnknown)] object TheUnknown1, [In, MarshalAs(UnmanagedType.BStr)] string TheString, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string pNewString, [In, Out] ref bool pAddConverter);
+        void AddConverter([In, MarshalAs(UnmanagedType.IUnknown)] object Sender, [In, MarshalAs(UnmanagedType.BStr)] string GUID, [In, Out, MarshalAs(UnmanagedType.BStr)] ref string pNewString, [In, Out] ref bool pAddConverter);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void SelectConverter([In, MarshalAs(UnmanagedType.IUnknown)] object TheUnknown1, [In, MarshalAs(UnmanagedType.BStr)] string TheString);
+        void SelectConverter([In, MarshalAs(UnmanagedType.IUnknown)] object Sender, [In, MarshalAs(UnmanagedType.BStr)] string GUID);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void CloneConverter([In, MarshalAs(UnmanagedType.IUnknown)] object TheUnknown1, [In, MarshalAs(UnmanagedType.BStr)] string TheString, [In, Out] ref bool pCloneConverter);
+        void CloneConverter([In, MarshalAs(UnmanagedType.IUnknown)] object Sender, [In, MarshalAs(UnmanagedType.BStr)] string GUID, [In, Out] ref bool pCloneConverter);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void RemoveConverter([In, MarshalAs(UnmanagedType.IUnknown)] object TheUnknown1, [In, MarshalAs(UnmanagedType.BStr)] string TheString, [In, Out] ref bool pRemoveConverter);
+        void RemoveConverter([In, MarshalAs(UnmanagedType.IUnknown)] object Sender, [In, MarshalAs(UnmanagedType.BStr)] string GUID, [In, Out] ref bool pRemoveConverter);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void EditConverter([In, MarshalAs(UnmanagedType.IUnknown)] object TheUnknown1, [In, MarshalAs(UnmanagedType.BStr)] string TheString, [In, Out] ref bool pEditConverter);
+        void EditConverter([In, MarshalAs(UnmanagedType.IUnknown)] object Sender, [In, MarshalAs(UnmanagedType.BStr)] string GUID, [In, Out] ref bool pEditConverter);
     }
 }

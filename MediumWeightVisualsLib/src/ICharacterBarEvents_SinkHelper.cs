@@ -29,61 +29,61 @@ namespace MediumWeightVisualsLib
     /// <summary>
     /// SetLineCountEventHandler event sink
     /// </summary>
-    public void SetLineCount(int nCount)
+    public void SetLineCount(int Count)
     {
       if (m_SetLineCountDelegate != null)
-        m_SetLineCountDelegate(nCount);
+        m_SetLineCountDelegate(Count);
     }
     /// <summary>
     /// CharacterEventHandler event sink
     /// </summary>
-    public void Character(ushort nChar)
+    public void Character(ushort Character)
     {
       if (m_CharacterDelegate != null)
-        m_CharacterDelegate(nChar);
+        m_CharacterDelegate(Character);
     }
     /// <summary>
     /// AddRangeEventHandler event sink
     /// </summary>
-    public void AddRange(CHARACTERBARRANGE barRange, ref bool fCancel)
+    public void AddRange(CHARACTERBARRANGE Range, ref bool Cancel)
     {
-      // fCancel is passed by ref, so a value the handler sets reaches the control that raised the
+      // Cancel is passed by ref, so a value the handler sets reaches the control that raised the
       // event.
       if (m_AddRangeDelegate != null)
-        m_AddRangeDelegate(barRange, ref fCancel);
+        m_AddRangeDelegate(Range, ref Cancel);
     }
     /// <summary>
     /// RangeChangedEventHandler event sink
     /// </summary>
-    public void RangeChanged(CHARACTERBARRANGE barRange, bool fDragDrop)
+    public void RangeChanged(CHARACTERBARRANGE Range, bool Enabled)
     {
       if (m_RangeChangedDelegate != null)
-        m_RangeChangedDelegate(barRange, fDragDrop);
+        m_RangeChangedDelegate(Range, Enabled);
     }
     /// <summary>
     /// RangeChangingEventHandler event sink
     /// </summary>
-    public void RangeChanging(CHARACTERBARRANGE barRange, bool fDragDrop, ref bool fCancel)
+    public void RangeChanging(CHARACTERBARRANGE Range, bool Enabled, ref bool Cancel)
     {
       if (m_RangeChangingDelegate != null)
-        m_RangeChangingDelegate(barRange, fDragDrop, ref fCancel);
+        m_RangeChangingDelegate(Range, Enabled, ref Cancel);
     }
     /// <summary>
     /// OfflineSupportedCharactersEventHandler event sink
     /// </summary>
-    public void OfflineSupportedCharacters(Array nChars, ref Array nEnabled)
+    public void OfflineSupportedCharacters(Array Characters, ref Array Supported)
     {
-      // nEnabled is passed by ref, so a handler may replace the array handed back to the caller.
+      // Supported is passed by ref, so a handler may replace the array handed back to the caller.
       if (m_OfflineSupportedCharactersDelegate != null)
-        m_OfflineSupportedCharactersDelegate(nChars, ref nEnabled);
+        m_OfflineSupportedCharactersDelegate(Characters, ref Supported);
     }
     /// <summary>
     /// OfflineEnabledCharactersEventHandler event sink
     /// </summary>
-    public void OfflineEnabledCharacters(Array nChars, ref Array nEnabled)
+    public void OfflineEnabledCharacters(Array Characters, ref Array Enabled)
     {
       if (m_OfflineEnabledCharactersDelegate != null)
-        m_OfflineEnabledCharactersDelegate(nChars, ref nEnabled);
+        m_OfflineEnabledCharactersDelegate(Characters, ref Enabled);
     }
     /// <summary>
     /// Internal, so only this assembly creates sinks. Every delegate starts null, so events that

@@ -35,56 +35,56 @@ namespace MediumWeightVisualsLib
             this.m_RemovePagesDelegate = null;
         }
 
-        public void SelectedDocumentChanged(int startPageID, object device)
+        public void SelectedDocumentChanged(int Index, object Document)
         {
             // Events of kinds this helper was not made for arrive here too and are dropped.
             if (this.m_SelectedDocumentChangedDelegate != null)
             {
-                this.m_SelectedDocumentChangedDelegate(startPageID, device);
+                this.m_SelectedDocumentChangedDelegate(Index, Document);
             }
         }
 
-        public void DocumentTitleChanged(int startPageID, object device, string newDocTitle)
+        public void DocumentTitleChanged(int Index, object Document, string Title)
         {
             if (this.m_DocumentTitleChangedDelegate != null)
             {
-                this.m_DocumentTitleChangedDelegate(startPageID, device, newDocTitle);
+                this.m_DocumentTitleChangedDelegate(Index, Document, Title);
             }
         }
 
-        public void CloseDocument(int startPageID, object device)
+        public void CloseDocument(int Index, object Document)
         {
             if (this.m_CloseDocumentDelegate != null)
             {
-                this.m_CloseDocumentDelegate(startPageID, device);
+                this.m_CloseDocumentDelegate(Index, Document);
             }
         }
 
-        public void RegisterDocument(string docMoniker)
+        public void RegisterDocument(string WorkingFileName)
         {
             if (this.m_RegisterDocumentDelegate != null)
             {
-                this.m_RegisterDocumentDelegate(docMoniker);
+                this.m_RegisterDocumentDelegate(WorkingFileName);
             }
         }
 
-        public void UnregisterDocument(string docMoniker)
+        public void UnregisterDocument(string WorkingFileName)
         {
             if (this.m_UnregisterDocumentDelegate != null)
             {
-                this.m_UnregisterDocumentDelegate(docMoniker);
+                this.m_UnregisterDocumentDelegate(WorkingFileName);
             }
         }
 
         /// <summary>
-        /// pReload goes back to the COM caller as the handler leaves it, or unchanged when no
+        /// Cancel goes back to the COM caller as the handler leaves it, or unchanged when no
         /// handler is set.
         /// </summary>
-        public void RemovePages(object pDevice, ref bool pReload)
+        public void RemovePages(object Document, ref bool Cancel)
         {
             if (this.m_RemovePagesDelegate != null)
             {
-                this.m_RemovePagesDelegate(pDevice, ref pReload);
+                this.m_RemovePagesDelegate(Document, ref Cancel);
             }
         }
     }

@@ -20,41 +20,41 @@ namespace MediumWeightVisualsLib
 		/// </summary>
 		public int m_dwCookie;
 
-		public void AddingCommand(FORMVIEWCOMMAND a, ref bool b) {
+		public void AddingCommand(FORMVIEWCOMMAND Command, ref bool Cancel) {
 			if (m_AddingCommandDelegate != null) {
-				m_AddingCommandDelegate(a, ref b);
+				m_AddingCommandDelegate(Command, ref Cancel);
 				return;
 			}
 		}
 
-		public void ClosingLibrary(int a, ref bool b) {
+		public void ClosingLibrary(int UniqueID, ref bool Cancel) {
 			if (m_ClosingLibraryDelegate != null) {
-				m_ClosingLibraryDelegate(a, ref b);
+				m_ClosingLibraryDelegate(UniqueID, ref Cancel);
 				return;
 			}
 		}
 
-		public void SettingPageZones(int a, ref bool b) {
+		public void SettingPageZones(int PageUniqueID, ref bool Cancel) {
 			if (m_SettingPageZonesDelegate != null) {
-				m_SettingPageZonesDelegate(a, ref b);
+				m_SettingPageZonesDelegate(PageUniqueID, ref Cancel);
 				return;
 			}
 		}
 
-		public void ApplyingTemplate(int a, ref bool b) {
+		public void ApplyingTemplate(int PageUniqueID, ref bool Cancel) {
 			if (m_ApplyingTemplateDelegate != null) {
-				m_ApplyingTemplateDelegate(a, ref b);
+				m_ApplyingTemplateDelegate(PageUniqueID, ref Cancel);
 				return;
 			}
 		}
 
 		/// <summary>
-		/// Both ref flags pass back to the native caller; if no handler is set, c and d keep the
+		/// Both ref flags pass back to the native caller; if no handler is set, SkipDefault and Cancel keep the
 		/// values the control sent.
 		/// </summary>
-		public void StartingWorkflow(object a, Array b, ref bool c, ref bool d) {
+		public void StartingWorkflow(object WFHandler, Array PageIDs, ref bool SkipDefault, ref bool Cancel) {
 			if (m_StartingWorkflowDelegate != null) {
-				m_StartingWorkflowDelegate(a, b, ref c, ref d);
+				m_StartingWorkflowDelegate(WFHandler, PageIDs, ref SkipDefault, ref Cancel);
 				return;
 			}
 		}

@@ -32,50 +32,50 @@ namespace MediumWeightVisualsLib
 		}
 
 
-		public void SetLineCount(int lines)
+		public void SetLineCount(int Count)
 		{
 			if (m_SetLineCountDelegate != null)
 			{
-				m_SetLineCountDelegate(lines);
+				m_SetLineCountDelegate(Count);
 			}
 		}
 
 
-		public void Character(ushort character)
+		public void Character(ushort Character)
 		{
 			if (m_CharacterDelegate != null)
 			{
-				m_CharacterDelegate(character);
+				m_CharacterDelegate(Character);
 			}
 		}
 
 
 		/// <summary>
-		/// cancel is passed by reference, so a value a handler sets reaches the native caller.
+		/// Cancel is passed by reference, so a value a handler sets reaches the native caller.
 		/// </summary>
-		public void AddRange(CHARACTERBARRANGE range, ref bool cancel)
+		public void AddRange(CHARACTERBARRANGE Range, ref bool Cancel)
 		{
 			if (m_AddRangeDelegate != null)
 			{
-				m_AddRangeDelegate(range, ref cancel);
+				m_AddRangeDelegate(Range, ref Cancel);
 			}
 		}
 
 
-		public void RangeChanged(CHARACTERBARRANGE range, bool isNew)
+		public void RangeChanged(CHARACTERBARRANGE Range, bool Enabled)
 		{
 			if (m_RangeChangedDelegate != null)
 			{
-				m_RangeChangedDelegate(range, isNew);
+				m_RangeChangedDelegate(Range, Enabled);
 			}
 		}
 
 
-		public void RangeChanging(CHARACTERBARRANGE range, bool isNew, ref bool cancel)
+		public void RangeChanging(CHARACTERBARRANGE Range, bool Enabled, ref bool Cancel)
 		{
 			if (m_RangeChangingDelegate != null)
 			{
-				m_RangeChangingDelegate(range, isNew, ref cancel);
+				m_RangeChangingDelegate(Range, Enabled, ref Cancel);
 			}
 		}
 	}

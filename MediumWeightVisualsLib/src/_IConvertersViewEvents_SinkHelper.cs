@@ -28,34 +28,34 @@ namespace MediumWeightVisualsLib
         /// pNewString and pAddConverter return to the COM caller as the handler leaves them, or
         /// unchanged when no handler is set.
         /// </summary>
-        public void AddConverter(object TheUnknown1, string TheString, ref string pNewString, ref bool pAddConverter)
+        public void AddConverter(object Sender, string GUID, ref string pNewString, ref bool pAddConverter)
         {
             if (null != m_AddConverterDelegate)
-                m_AddConverterDelegate.Invoke(TheUnknown1, TheString, ref pNewString, ref pAddConverter);
+                m_AddConverterDelegate.Invoke(Sender, GUID, ref pNewString, ref pAddConverter);
         }
 
-        public void SelectConverter(object TheUnknown1, string TheString)
+        public void SelectConverter(object Sender, string GUID)
         {
             if (null != m_SelectConverterDelegate)
-                m_SelectConverterDelegate.Invoke(TheUnknown1, TheString);
+                m_SelectConverterDelegate.Invoke(Sender, GUID);
         }
 
-        public void CloneConverter(object TheUnknown1, string TheString, ref bool pCloneConverter)
+        public void CloneConverter(object Sender, string GUID, ref bool pCloneConverter)
         {
             if (null != m_CloneConverterDelegate)
-                m_CloneConverterDelegate.Invoke(TheUnknown1, TheString, ref pCloneConverter);
+                m_CloneConverterDelegate.Invoke(Sender, GUID, ref pCloneConverter);
         }
 
-        public void RemoveConverter(object TheUnknown1, string TheString, ref bool pRemoveConverter)
+        public void RemoveConverter(object Sender, string GUID, ref bool pRemoveConverter)
         {
             if (null != m_RemoveConverterDelegate)
-                m_RemoveConverterDelegate.Invoke(TheUnknown1, TheString, ref pRemoveConverter);
+                m_RemoveConverterDelegate.Invoke(Sender, GUID, ref pRemoveConverter);
         }
 
-        public void EditConverter(object TheUnknown1, string TheString, ref bool pEditConverter)
+        public void EditConverter(object Sender, string GUID, ref bool pEditConverter)
         {
             if (null != m_EditConverterDelegate)
-                m_EditConverterDelegate.Invoke(TheUnknown1, TheString, ref pEditConverter);
+                m_EditConverterDelegate.Invoke(Sender, GUID, ref pEditConverter);
         }
 
         internal _IConvertersViewEvents_SinkHelper()

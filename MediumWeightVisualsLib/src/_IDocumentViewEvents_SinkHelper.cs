@@ -15,33 +15,33 @@ namespace MediumWeightVisualsLib {
     public _IDocumentViewEvents_UnregisterDocumentEventHandler m_UnregisterDocumentDelegate;
     public _IDocumentViewEvents_RemovePagesEventHandler m_RemovePagesDelegate;
     public int m_dwCookie;
-    public void SelectedDocumentChanged(int lPageID, object pPageProps) {
+    public void SelectedDocumentChanged(int Index, object Document) {
       if ((m_SelectedDocumentChangedDelegate != null))
-        m_SelectedDocumentChangedDelegate(lPageID, pPageProps);
+        m_SelectedDocumentChangedDelegate(Index, Document);
     }
-    public void DocumentTitleChanged(int lPageID, object document, string title) {
+    public void DocumentTitleChanged(int Index, object Document, string Title) {
       if ((m_DocumentTitleChangedDelegate != null))
-        m_DocumentTitleChangedDelegate(lPageID, document, title);
+        m_DocumentTitleChangedDelegate(Index, Document, Title);
     }
-    public void CloseDocument(int lPageID, object document) {
+    public void CloseDocument(int Index, object Document) {
       if ((m_CloseDocumentDelegate != null))
-        m_CloseDocumentDelegate(lPageID, document);
+        m_CloseDocumentDelegate(Index, Document);
     }
-    public void RegisterDocument(string Filename) {
+    public void RegisterDocument(string WorkingFileName) {
       if ((m_RegisterDocumentDelegate != null))
-        m_RegisterDocumentDelegate(Filename);
+        m_RegisterDocumentDelegate(WorkingFileName);
     }
-    public void UnregisterDocument(string Filename) {
+    public void UnregisterDocument(string WorkingFileName) {
       if ((m_UnregisterDocumentDelegate != null))
-        m_UnregisterDocumentDelegate(Filename);
+        m_UnregisterDocumentDelegate(WorkingFileName);
     }
     /// <summary>
-    /// portClosed is in-out, so a handler's assignment reaches the native caller; without a
+    /// Cancel is in-out, so a handler's assignment reaches the native caller; without a
     /// delegate it comes back unchanged.
     /// </summary>
-    public void RemovePages(object pageToRemove, [In, Out] ref bool portClosed) {
+    public void RemovePages(object Document, [In, Out] ref bool Cancel) {
       if ((m_RemovePagesDelegate != null))
-        m_RemovePagesDelegate(pageToRemove, ref portClosed);
+        m_RemovePagesDelegate(Document, ref Cancel);
     }
     /// <summary>
     /// Starts with every delegate null, so until one is assigned each incoming event is a no-op.

@@ -3,7 +3,7 @@ namespace MediumWeightVisualsLib
   using System.Runtime.InteropServices;
   
   /// <summary>
-  ///  CODE TO PROVIDE THE IFontViewEvents EVENT PUBLISHERS FOR THE COM EVENTS
+  ///  CODE TO PROVIDE THE _IFontViewEvents EVENT PUBLISHERS FOR THE COM EVENTS
   /// </summary>
   [TypeLibType(TypeLibTypeFlags.FHidden)]
   [ClassInterface(ClassInterfaceType.None)]
@@ -22,27 +22,27 @@ namespace MediumWeightVisualsLib
     /// <summary>
     /// AddFontEventHandler event sink
     /// </summary>
-    public void AddFont(string bstrName, ref bool fCancel)
+    public void AddFont(string FontName, ref bool Cancel)
     {
-      // fCancel is by ref, so a handler setting it sends the choice back to the COM caller.
+      // Cancel is by ref, so a handler setting it sends the choice back to the COM caller.
       if (m_AddFontDelegate != null)
-        m_AddFontDelegate(bstrName, ref fCancel);
+        m_AddFontDelegate(FontName, ref Cancel);
     }
     /// <summary>
     /// FontChangedEventHandler event sink
     /// </summary>
-    public void FontChanged(string bstrName, bool fDragDrop)
+    public void FontChanged(string FontName, bool Enabled)
     {
       if (m_FontChangedDelegate != null)
-        m_FontChangedDelegate(bstrName, fDragDrop);
+        m_FontChangedDelegate(FontName, Enabled);
     }
     /// <summary>
     /// FontChangingEventHandler event sink
     /// </summary>
-    public void FontChanging(string bstrName, bool fDragDrop, ref bool fCancel)
+    public void FontChanging(string FontName, bool Enabled, ref bool Cancel)
     {
       if (m_FontChangingDelegate != null)
-        m_FontChangingDelegate(bstrName, fDragDrop, ref fCancel);
+        m_FontChangingDelegate(FontName, Enabled, ref Cancel);
     }
     internal _IFontViewEvents_SinkHelper()
     {

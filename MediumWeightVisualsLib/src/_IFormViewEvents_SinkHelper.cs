@@ -21,32 +21,32 @@ namespace MediumWeightVisualsLib
 		public int m_dwCookie;
 
 		/// <summary>
-		/// With no delegate set, b is returned unchanged, so the native side sees its own default.
+		/// With no delegate set, Cancel is returned unchanged, so the native side sees its own default.
 		/// </summary>
-		public void AddingCommand(FORMVIEWCOMMAND a, ref bool b) {
+		public void AddingCommand(FORMVIEWCOMMAND Command, ref bool Cancel) {
 			if (m_AddingCommandDelegate != null) {
-				m_AddingCommandDelegate(a, ref b);
+				m_AddingCommandDelegate(Command, ref Cancel);
 				return;
 			}
 		}
 
-		public void ClosingLibrary(int a, ref bool b) {
+		public void ClosingLibrary(int UniqueID, ref bool Cancel) {
 			if (m_ClosingLibraryDelegate != null) {
-				m_ClosingLibraryDelegate(a, ref b);
+				m_ClosingLibraryDelegate(UniqueID, ref Cancel);
 				return;
 			}
 		}
 
-		public void SettingPageZones(int a, ref bool b) {
+		public void SettingPageZones(int PageUniqueID, ref bool Cancel) {
 			if (m_SettingPageZonesDelegate != null) {
-				m_SettingPageZonesDelegate(a, ref b);
+				m_SettingPageZonesDelegate(PageUniqueID, ref Cancel);
 				return;
 			}
 		}
 
-		public void ApplyingTemplate(int a, ref bool b) {
+		public void ApplyingTemplate(int PageUniqueID, ref bool Cancel) {
 			if (m_ApplyingTemplateDelegate != null) {
-				m_ApplyingTemplateDelegate(a, ref b);
+				m_ApplyingTemplateDelegate(PageUniqueID, ref Cancel);
 				return;
 			}
 		}
