@@ -11,7 +11,7 @@ namespace MediumWeightVisualsLib {
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     [ComSourceInterfacesAttribute("MediumWeightVisualsLib._ISettingViewEvents\0MediumWeightVisualsLib.ISettingVi" +
         "ewEvents\0MediumWeightVisualsLib.ICmnVisualUIHelperCallback\0\0")]
-    [TypeLibTypeAttribute(((TypeLibTypeFlags)((TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl))))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     [ComImport()]
     public class SettingViewClass : ISettingView, SettingView, _ISettingViewEvents_Event, ICmnVisual, ICmnVisualUIHelper, ISettingViewEvents_Event, ICmnVisualUIHelperCallback_Event 
     {

@@ -4,14 +4,14 @@ namespace MediumWeightVisualsLib {
     using System;
 
     /// <summary>
-    /// COM coclass for the page thumbnail view; DispIds here start at 100, not 20 as in the other
+    /// COM coclass for the page thumbnail view; DispIds here start at 100, not 20 as in several other
     /// views.
     /// </summary>
     [Guid("8C8C9880-3063-4A2E-B723-F88DC7DF5F8A")]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     [ComSourceInterfacesAttribute("MediumWeightVisualsLib._IThumbnailViewEvents\0MediumWeightVisualsLib.IThumbnai" +
         "lViewEvents\0MediumWeightVisualsLib.ICmnVisualUIHelperCallback\0\0")]
-    [TypeLibTypeAttribute(((TypeLibTypeFlags)((TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl))))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     [ComImport()]
     public class ThumbnailViewClass : IThumbnailView, ThumbnailView, _IThumbnailViewEvents_Event, ICmnVisual, ICmnVisualUIHelper, IThumbnailViewEvents_Event, ICmnVisualUIHelperCallback_Event 
     {

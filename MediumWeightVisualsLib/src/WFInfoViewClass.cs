@@ -10,7 +10,7 @@ namespace MediumWeightVisualsLib {
     [ComSourceInterfacesAttribute("MediumWeightVisualsLib._IWFInfoViewEvents\0MediumWeightVisualsLib.IWFInfoVi" +
         "ewEvents\0MediumWeightVisualsLib.ICmnVisualUIHelperCallback\0\0")]
     [Guid("7DD67B10-F317-4DE9-90BB-35B0F639E421")]
-    [TypeLibTypeAttribute(((TypeLibTypeFlags)((TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl))))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     [ComImport()]
     public class WFInfoViewClass : IWFInfoView, WFInfoView, _IWFInfoViewEvents_Event, ICmnVisual, ICmnVisualUIHelper, IWFInfoViewEvents_Event, ICmnVisualUIHelperCallback_Event {
         
