@@ -18,7 +18,7 @@ namespace MediumWeightVisualsLib
 			IConnectionPoint ppCP;
 			Guid riid = new Guid(new byte[] { 243, 7, 164, 8, 141, 20, 174, 64, 155, 168, 115, 255, 86, 122, 189, 5 });
 			((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out ppCP);
-			m_ConnectionPoint = (IConnectionPoint)ppCP;
+			m_ConnectionPoint = ppCP;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 		public void add_CloseApplication(IApplicationCloser_CloseApplicationEventHandler handler)

@@ -16,29 +16,29 @@ namespace MediumWeightVisualsLib {
     public ICmnVisualUIHelperCallback_EnterModalEventHandler m_EnterModalDelegate;
     public ICmnVisualUIHelperCallback_LeaveModalEventHandler m_LeaveModalDelegate;
     public int m_dwCookie;
-    public void SetMessageString(string bstrMessageString) {
+    public void SetMessageString(string MessageString) {
       if ((m_SetMessageStringDelegate != null))
-        m_SetMessageStringDelegate(bstrMessageString);
+        m_SetMessageStringDelegate(MessageString);
     }
-    public void SetHelp(int helpContextID) {
+    public void SetHelp(int ID) {
       if ((m_SetHelpDelegate != null))
-        m_SetHelpDelegate(helpContextID);
+        m_SetHelpDelegate(ID);
     }
     /// <summary>
     /// The tooltip string is passed by reference, so a handler can overwrite it and the caller sees
     /// the new value.
     /// </summary>
-    public void SetToolTip(int ID, ref string pbstrTooltip) {
+    public void SetToolTip(int ID, ref string ToolTip) {
       if ((m_SetToolTipDelegate != null))
-        m_SetToolTipDelegate(ID, ref pbstrTooltip);
+        m_SetToolTipDelegate(ID, ref ToolTip);
     }
     /// <summary>
-    /// pbModalWanted is in-out; a handler's assignment is what the caller reads back, and with no
+    /// Cancel is in-out; a handler's assignment is what the caller reads back, and with no
     /// handler it stays as passed.
     /// </summary>
-    public void EnterModal(ref bool pbModalWanted) {
+    public void EnterModal(ref bool Cancel) {
       if ((m_EnterModalDelegate != null))
-        m_EnterModalDelegate(ref pbModalWanted);
+        m_EnterModalDelegate(ref Cancel);
     }
     public void LeaveModal() {
       if ((m_LeaveModalDelegate != null))
@@ -86,9 +86,8 @@ namespace MediumWeightVisualsLib {
           212, 
           148, 
           96});
-      IConnectionPointContainer temp0 = ((IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target));
-      temp0.FindConnectionPoint(ref rguid, out pCP);
-      this.m_ConnectionPoint = ((IConnectionPoint)(pCP));
+      ((IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref rguid, out pCP);
+      this.m_ConnectionPoint = pCP;
       this.m_aEventSinkHelpers = new ArrayList();
     }
     public void add_SetMessageString(ICmnVisualUIHelperCallback_SetMessageStringEventHandler handler) {
@@ -112,7 +111,7 @@ namespace MediumWeightVisualsLib {
       lock (this) {
         if ((this.m_aEventSinkHelpers != null)) {
           int count = this.m_aEventSinkHelpers.Count;
-          for (int index = 0; (index < count); index = (int)((index + 1))) {
+          for (int index = 0; (index < count); index = (index + 1)) {
 	    ICmnVisualUIHelperCallback_SinkHelper eventSinkHelper = ((ICmnVisualUIHelperCallback_SinkHelper)(this.m_aEventSinkHelpers[index]));
             // Only sinks holding a SetMessageString delegate can match, so a handler added for
             // another event is never removed here.
@@ -155,7 +154,7 @@ namespace MediumWeightVisualsLib {
       lock (this) {
         if ((this.m_aEventSinkHelpers != null)) {
           int count = this.m_aEventSinkHelpers.Count;
-          for (int index = 0; (index < count); index = (int)((index + 1))) {
+          for (int index = 0; (index < count); index = (index + 1)) {
 	    ICmnVisualUIHelperCallback_SinkHelper eventSinkHelper = ((ICmnVisualUIHelperCallback_SinkHelper)(this.m_aEventSinkHelpers[index]));
             if (((eventSinkHelper.m_SetHelpDelegate != null) && eventSinkHelper.m_SetHelpDelegate.Equals(handler))) {
               this.m_aEventSinkHelpers.RemoveAt(index);
@@ -187,7 +186,7 @@ namespace MediumWeightVisualsLib {
       lock (this) {
         if ((this.m_aEventSinkHelpers != null)) {
           int count = this.m_aEventSinkHelpers.Count;
-          for (int index = 0; (index < count); index = (int)((index + 1))) {
+          for (int index = 0; (index < count); index = (index + 1)) {
 	    ICmnVisualUIHelperCallback_SinkHelper eventSinkHelper = ((ICmnVisualUIHelperCallback_SinkHelper)(this.m_aEventSinkHelpers[index]));
             if (((eventSinkHelper.m_SetToolTipDelegate != null) && eventSinkHelper.m_SetToolTipDelegate.Equals(handler))) {
               this.m_aEventSinkHelpers.RemoveAt(index);
@@ -220,7 +219,7 @@ namespace MediumWeightVisualsLib {
       lock (this) {
         if ((this.m_aEventSinkHelpers != null)) {
           int count = this.m_aEventSinkHelpers.Count;
-          for (int index = 0; (index < count); index = (int)((index + 1))) {
+          for (int index = 0; (index < count); index = (index + 1)) {
 	    ICmnVisualUIHelperCallback_SinkHelper eventSinkHelper = ((ICmnVisualUIHelperCallback_SinkHelper)(this.m_aEventSinkHelpers[index]));
             if (((eventSinkHelper.m_EnterModalDelegate != null) && eventSinkHelper.m_EnterModalDelegate.Equals(handler))) {
               this.m_aEventSinkHelpers.RemoveAt(index);
@@ -252,7 +251,7 @@ namespace MediumWeightVisualsLib {
       lock (this) {
         if ((this.m_aEventSinkHelpers != null)) {
           int count = this.m_aEventSinkHelpers.Count;
-          for (int index = 0; (index < count); index = (int)((index + 1))) {
+          for (int index = 0; (index < count); index = (index + 1)) {
 	    ICmnVisualUIHelperCallback_SinkHelper eventSinkHelper = ((ICmnVisualUIHelperCallback_SinkHelper)(this.m_aEventSinkHelpers[index]));
             if (((eventSinkHelper.m_LeaveModalDelegate != null) && eventSinkHelper.m_LeaveModalDelegate.Equals(handler))) {
               this.m_aEventSinkHelpers.RemoveAt(index);

@@ -62,15 +62,15 @@ namespace MediumWeightVisualsLib
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnectionPoint = null;
             // Must match the IID of the container's event interface, or FindConnectionPoint fails
             // with a COMException.
-            Guid TheGuid = new Guid(new byte[] { 64, 194, 35, 135, 67, 167, 127, 64, 157, 202, 50, 143, 148, 14, 108, 4 });
+            Guid riid = new Guid(new byte[] { 64, 194, 35, 135, 67, 167, 127, 64, 157, 202, 50, 143, 148, 14, 108, 4 });
 
-            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref TheGuid, out pConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnectionPoint;
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out pConnectionPoint);
+            m_ConnectionPoint = pConnectionPoint;
             // Created and cleared together with the connection point.
             m_aEventSinkHelpers = new ArrayList();
         }
 
-        public void add_Modified(IConverterViewEvents_ModifiedEventHandler TheDelegate)
+        public void add_Modified(IConverterViewEvents_ModifiedEventHandler handler)
         {
             // Serializes Init, list changes and Advise or Unadvise across all add and remove
             // methods.
@@ -84,12 +84,12 @@ namespace MediumWeightVisualsLib
                 // afterwards.
                 m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
                 sinkHelper.m_dwCookie = dwCookie;
-                sinkHelper.m_ModifiedDelegate = TheDelegate;
+                sinkHelper.m_ModifiedDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
-        public void add_ResetApplied(IConverterViewEvents_ResetAppliedEventHandler TheDelegate)
+        public void add_ResetApplied(IConverterViewEvents_ResetAppliedEventHandler handler)
         {
             lock (this)
             {
@@ -99,7 +99,7 @@ namespace MediumWeightVisualsLib
                 int dwCookie = 0;
                 m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
                 sinkHelper.m_dwCookie = dwCookie;
-                sinkHelper.m_ResetAppliedDelegate = TheDelegate;
+                sinkHelper.m_ResetAppliedDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
@@ -108,7 +108,7 @@ namespace MediumWeightVisualsLib
         /// Removes only the first helper whose Modified delegate equals the argument; duplicates
         /// need one call each.
         /// </summary>
-        public void remove_Modified(IConverterViewEvents_ModifiedEventHandler TheDelegate)
+        public void remove_Modified(IConverterViewEvents_ModifiedEventHandler handler)
         {
             lock (this)
             {
@@ -120,7 +120,7 @@ namespace MediumWeightVisualsLib
                     {
                         IConverterViewEvents_SinkHelper sinkHelper = (IConverterViewEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if ((null != sinkHelper.m_ModifiedDelegate)
-                            && (sinkHelper.m_ModifiedDelegate.Equals(TheDelegate))) 
+                            && (sinkHelper.m_ModifiedDelegate.Equals(handler))) 
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -140,7 +140,7 @@ namespace MediumWeightVisualsLib
             }
         }
 
-        public void remove_ResetApplied(IConverterViewEvents_ResetAppliedEventHandler TheDelegate)
+        public void remove_ResetApplied(IConverterViewEvents_ResetAppliedEventHandler handler)
         {
             lock (this)
             {
@@ -151,7 +151,7 @@ namespace MediumWeightVisualsLib
                     {
                         IConverterViewEvents_SinkHelper sinkHelper = (IConverterViewEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if ((null != sinkHelper.m_ResetAppliedDelegate) &&
-                            (sinkHelper.m_ResetAppliedDelegate.Equals(TheDelegate)))
+                            (sinkHelper.m_ResetAppliedDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);

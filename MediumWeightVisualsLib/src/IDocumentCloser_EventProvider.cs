@@ -18,7 +18,7 @@ namespace MediumWeightVisualsLib
 			IConnectionPoint ppCP;
 			Guid riid = new Guid(new byte[] { 133, 126, 121, 60, 189, 187, 186, 71, 150, 248, 132, 66, 171, 59, 204, 201 });
 			((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out ppCP);
-			m_ConnectionPoint = (IConnectionPoint)ppCP;
+			m_ConnectionPoint = ppCP;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 		public void add_CloseDocument(IDocumentCloser_CloseDocumentEventHandler handler)

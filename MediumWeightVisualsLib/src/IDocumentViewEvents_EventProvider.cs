@@ -54,21 +54,21 @@ namespace MediumWeightVisualsLib
             Monitor.Enter(this);
             try
             {
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     // First subscription, or the first one after a full release.
                     this.Init();
                 }
-                IDocumentViewEvents_SinkHelper obj2 = new IDocumentViewEvents_SinkHelper();
+                IDocumentViewEvents_SinkHelper helper = new IDocumentViewEvents_SinkHelper();
                 // If Advise fails, the helper is never added to the list. The connection point
                 // stays held.
-                this.m_ConnectionPoint.Advise(obj2, out num);
+                this.m_ConnectionPoint.Advise(helper, out cookie);
                 // Kept so this one sink can be unadvised later.
-                obj2.m_dwCookie = num;
+                helper.m_dwCookie = cookie;
                 // Assigned after Advise; until then the sink's null check ignores incoming events.
-                obj2.m_SelectedDocumentChangedDelegate = handler;
-                this.m_aEventSinkHelpers.Add(obj2);
+                helper.m_SelectedDocumentChangedDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -136,16 +136,16 @@ namespace MediumWeightVisualsLib
             Monitor.Enter(this);
             try
             {
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
-                IDocumentViewEvents_SinkHelper obj2 = new IDocumentViewEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(obj2, out num);
-                obj2.m_dwCookie = num;
-                obj2.m_DocumentTitleChangedDelegate = handler;
-                this.m_aEventSinkHelpers.Add(obj2);
+                IDocumentViewEvents_SinkHelper helper = new IDocumentViewEvents_SinkHelper();
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_DocumentTitleChangedDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -205,16 +205,16 @@ namespace MediumWeightVisualsLib
             Monitor.Enter(this);
             try
             {
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
-                IDocumentViewEvents_SinkHelper obj2 = new IDocumentViewEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(obj2, out num);
-                obj2.m_dwCookie = num;
-                obj2.m_CloseDocumentDelegate = handler;
-                this.m_aEventSinkHelpers.Add(obj2);
+                IDocumentViewEvents_SinkHelper helper = new IDocumentViewEvents_SinkHelper();
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_CloseDocumentDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -274,16 +274,16 @@ namespace MediumWeightVisualsLib
             Monitor.Enter(this);
             try
             {
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
-                IDocumentViewEvents_SinkHelper obj2 = new IDocumentViewEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(obj2, out num);
-                obj2.m_dwCookie = num;
-                obj2.m_RegisterDocumentDelegate = handler;
-                this.m_aEventSinkHelpers.Add(obj2);
+                IDocumentViewEvents_SinkHelper helper = new IDocumentViewEvents_SinkHelper();
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_RegisterDocumentDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -344,16 +344,16 @@ namespace MediumWeightVisualsLib
             Monitor.Enter(this);
             try
             {
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
-                IDocumentViewEvents_SinkHelper obj2 = new IDocumentViewEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(obj2, out num);
-                obj2.m_dwCookie = num;
-                obj2.m_UnregisterDocumentDelegate = handler;
-                this.m_aEventSinkHelpers.Add(obj2);
+                IDocumentViewEvents_SinkHelper helper = new IDocumentViewEvents_SinkHelper();
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_UnregisterDocumentDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -406,23 +406,23 @@ namespace MediumWeightVisualsLib
         }
 
         /// <summary>
-        /// Subscribes a page-removal handler, whose reload flag returns through the sink.
+        /// Subscribes a page-removal handler, whose cancel flag returns through the sink.
         /// </summary>
         public void add_RemovePages(IDocumentViewEvents_RemovePagesEventHandler handler)
         {
             Monitor.Enter(this);
             try
             {
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
-                IDocumentViewEvents_SinkHelper obj2 = new IDocumentViewEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(obj2, out num);
-                obj2.m_dwCookie = num;
-                obj2.m_RemovePagesDelegate = handler;
-                this.m_aEventSinkHelpers.Add(obj2);
+                IDocumentViewEvents_SinkHelper helper = new IDocumentViewEvents_SinkHelper();
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_RemovePagesDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {

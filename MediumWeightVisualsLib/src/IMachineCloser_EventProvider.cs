@@ -18,7 +18,7 @@ namespace MediumWeightVisualsLib
 			IConnectionPoint ppCP;
 			Guid riid = new Guid(new byte[] { 80, 220, 18, 121, 105, 211, 90, 66, 178, 224, 157, 169, 205, 188, 5, 125 });
 			((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out ppCP);
-			m_ConnectionPoint = (IConnectionPoint)ppCP;
+			m_ConnectionPoint = ppCP;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 		public void add_CloseMachine(IMachineCloser_CloseMachineEventHandler handler)

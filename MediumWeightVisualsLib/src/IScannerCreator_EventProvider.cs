@@ -18,7 +18,7 @@ namespace MediumWeightVisualsLib
 			IConnectionPoint ppCP;
 			Guid riid = new Guid(new byte[] { 137, 248, 125, 160, 242, 151, 59, 66, 169, 78, 1, 79, 102, 142, 141, 197 });
 			((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out ppCP);
-			m_ConnectionPoint = (IConnectionPoint)ppCP;
+			m_ConnectionPoint = ppCP;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 		public void add_CreateScanner(IScannerCreator_CreateScannerEventHandler handler)

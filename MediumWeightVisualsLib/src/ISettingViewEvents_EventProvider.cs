@@ -78,16 +78,16 @@ namespace MediumWeightVisualsLib
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnectionPoint = null;
             // Must equal the IID of the container's event interface; an unknown one makes
             // FindConnectionPoint fail with a COMException.
-            Guid TheGuid = new Guid(new byte[] { 0xf6, 0xce, 0x3a, 0xda, 0x5b, 0x63, 0x53, 0x4b, 0x8b, 0x2d, 0x5c, 0x84, 0x3c, 0xd9, 0x1e, 0xb4 });
+            Guid riid = new Guid(new byte[] { 0xf6, 0xce, 0x3a, 0xda, 0x5b, 0x63, 0x53, 0x4b, 0x8b, 0x2d, 0x5c, 0x84, 0x3c, 0xd9, 0x1e, 0xb4 });
 
-            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref TheGuid, out pConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnectionPoint;
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out pConnectionPoint);
+            m_ConnectionPoint = pConnectionPoint;
             // Set alongside the connection point and nulled with it, so the two are always null or
             // set together.
             m_aEventSinkHelpers = new ArrayList();
         }
 
-        public void add_AddNode(ISettingViewEvents_AddNodeEventHandler TheDelegate)
+        public void add_AddNode(ISettingViewEvents_AddNodeEventHandler handler)
         {
             // The same lock guards Init, the list and the connection point in all add and remove
             // methods.
@@ -101,12 +101,12 @@ namespace MediumWeightVisualsLib
                 // subscription has its own helper and cookie.
                 m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
                 sinkHelper.m_dwCookie = dwCookie;
-                sinkHelper.m_AddNodeDelegate = TheDelegate;
+                sinkHelper.m_AddNodeDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
-        public void add_TranslateValues(ISettingViewEvents_TranslateValuesEventHandler TheDelegate)
+        public void add_TranslateValues(ISettingViewEvents_TranslateValuesEventHandler handler)
         {
             lock (this)
             {
@@ -116,12 +116,12 @@ namespace MediumWeightVisualsLib
                 int dwCookie = 0;
                 m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
                 sinkHelper.m_dwCookie = dwCookie;
-                sinkHelper.m_TranslateValuesDelegate = TheDelegate;
+                sinkHelper.m_TranslateValuesDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
-        public void add_InputError(ISettingViewEvents_InputErrorEventHandler TheDelegate)
+        public void add_InputError(ISettingViewEvents_InputErrorEventHandler handler)
         {
             lock (this)
             {
@@ -131,7 +131,7 @@ namespace MediumWeightVisualsLib
                 int dwCookie = 0;
                 m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
                 sinkHelper.m_dwCookie = dwCookie;
-                sinkHelper.m_InputErrorDelegate = TheDelegate;
+                sinkHelper.m_InputErrorDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
@@ -140,7 +140,7 @@ namespace MediumWeightVisualsLib
         /// Unsubscribes only the first helper whose AddNode delegate equals the argument. A
         /// delegate added twice needs two calls; one never added is ignored.
         /// </summary>
-        public void remove_AddNode(ISettingViewEvents_AddNodeEventHandler TheDelegate)
+        public void remove_AddNode(ISettingViewEvents_AddNodeEventHandler handler)
         {
             lock (this)
             {
@@ -153,7 +153,7 @@ namespace MediumWeightVisualsLib
                     {
                         ISettingViewEvents_SinkHelper sinkHelper = (ISettingViewEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if ((null != sinkHelper.m_AddNodeDelegate)
-                            && (sinkHelper.m_AddNodeDelegate.Equals(TheDelegate))) 
+                            && (sinkHelper.m_AddNodeDelegate.Equals(handler))) 
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -174,7 +174,7 @@ namespace MediumWeightVisualsLib
             }
         }
 
-        public void remove_TranslateValues(ISettingViewEvents_TranslateValuesEventHandler TheDelegate)
+        public void remove_TranslateValues(ISettingViewEvents_TranslateValuesEventHandler handler)
         {
             lock (this)
             {
@@ -185,7 +185,7 @@ namespace MediumWeightVisualsLib
                     {
                         ISettingViewEvents_SinkHelper sinkHelper = (ISettingViewEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if ((null != sinkHelper.m_TranslateValuesDelegate) &&
-                            (sinkHelper.m_TranslateValuesDelegate.Equals(TheDelegate)))
+                            (sinkHelper.m_TranslateValuesDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -202,7 +202,7 @@ namespace MediumWeightVisualsLib
             }
         }
 
-        public void remove_InputError(ISettingViewEvents_InputErrorEventHandler TheDelegate)
+        public void remove_InputError(ISettingViewEvents_InputErrorEventHandler handler)
         {
             lock (this)
             {
@@ -213,7 +213,7 @@ namespace MediumWeightVisualsLib
                     {
                         ISettingViewEvents_SinkHelper sinkHelper = (ISettingViewEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if ((null != sinkHelper.m_InputErrorDelegate) &&
-                            (sinkHelper.m_InputErrorDelegate.Equals(TheDelegate)))
+                            (sinkHelper.m_InputErrorDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);

@@ -13,12 +13,12 @@ namespace MediumWeightVisualsLib {
     public IThumbnailViewEvents_RemovePagesEventHandler m_RemovePagesDelegate;
     public int m_dwCookie;
     /// <summary>
-    /// portClosed is in-out, so a handler's assignment reaches the native caller; without a
+    /// Cancel is in-out, so a handler's assignment reaches the native caller; without a
     /// delegate it comes back as passed.
     /// </summary>
-    public void RemovePages(object pageToRemove, [In, Out] ref bool portClosed) {
+    public void RemovePages(object Document, [In, Out] ref bool Cancel) {
       if ((m_RemovePagesDelegate != null))
-        m_RemovePagesDelegate(pageToRemove, ref portClosed);
+        m_RemovePagesDelegate(Document, ref Cancel);
     }
     internal IThumbnailViewEvents_SinkHelper() {
       this.m_dwCookie = 0;
@@ -54,9 +54,8 @@ namespace MediumWeightVisualsLib {
           137, 
           56, 
           70});
-      IConnectionPointContainer temp0 = ((IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target));
-      temp0.FindConnectionPoint(ref rguid, out pCP);
-      this.m_ConnectionPoint = ((IConnectionPoint)(pCP));
+      ((IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref rguid, out pCP);
+      this.m_ConnectionPoint = pCP;
       this.m_aEventSinkHelpers = new ArrayList();
     }
     public void add_RemovePages(IThumbnailViewEvents_RemovePagesEventHandler handler) {
@@ -77,7 +76,7 @@ namespace MediumWeightVisualsLib {
       lock (this) {
         if ((this.m_aEventSinkHelpers != null)) {
           int count = this.m_aEventSinkHelpers.Count;
-          for (int index = 0; (index < count); index = (int)((index + 1))) {
+          for (int index = 0; (index < count); index = (index + 1)) {
 	    IThumbnailViewEvents_SinkHelper eventSinkHelper = ((IThumbnailViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
             if (((eventSinkHelper.m_RemovePagesDelegate != null) && eventSinkHelper.m_RemovePagesDelegate.Equals(handler))) {
               this.m_aEventSinkHelpers.RemoveAt(index);

@@ -62,15 +62,15 @@ namespace MediumWeightVisualsLib
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnectionPoint = null;
             // Must be the IID of the container's event interface; an unknown one makes the lookup
             // fail with a COMException.
-            Guid TheGuid = new Guid(new byte[] { 5, 3, 182, 66, 195, 44, 163, 76, 170, 82, 82, 240, 15, 100, 192, 70 });
+            Guid riid = new Guid(new byte[] { 5, 3, 182, 66, 195, 44, 163, 76, 170, 82, 82, 240, 15, 100, 192, 70 });
 
-            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref TheGuid, out pConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnectionPoint;
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out pConnectionPoint);
+            m_ConnectionPoint = pConnectionPoint;
             // Both fields are set here and nulled together, so they are null or set as a pair.
             m_aEventSinkHelpers = new ArrayList();
         }
 
-        public void add_Modified(_IConverterViewEvents_ModifiedEventHandler TheDelegate)
+        public void add_Modified(_IConverterViewEvents_ModifiedEventHandler handler)
         {
             // Shared lock for Init, the list and the connection point.
             lock (this)
@@ -83,12 +83,12 @@ namespace MediumWeightVisualsLib
                 // gets its own cookie.
                 m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
                 sinkHelper.m_dwCookie = dwCookie;
-                sinkHelper.m_ModifiedDelegate = TheDelegate;
+                sinkHelper.m_ModifiedDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
-        public void add_ResetApplied(_IConverterViewEvents_ResetAppliedEventHandler TheDelegate)
+        public void add_ResetApplied(_IConverterViewEvents_ResetAppliedEventHandler handler)
         {
             lock (this)
             {
@@ -98,7 +98,7 @@ namespace MediumWeightVisualsLib
                 int dwCookie = 0;
                 m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
                 sinkHelper.m_dwCookie = dwCookie;
-                sinkHelper.m_ResetAppliedDelegate = TheDelegate;
+                sinkHelper.m_ResetAppliedDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
@@ -107,7 +107,7 @@ namespace MediumWeightVisualsLib
         /// Only the first helper with an equal Modified delegate is removed per call; an unknown
         /// delegate is ignored.
         /// </summary>
-        public void remove_Modified(_IConverterViewEvents_ModifiedEventHandler TheDelegate)
+        public void remove_Modified(_IConverterViewEvents_ModifiedEventHandler handler)
         {
             lock (this)
             {
@@ -119,7 +119,7 @@ namespace MediumWeightVisualsLib
                     {
                         _IConverterViewEvents_SinkHelper sinkHelper = (_IConverterViewEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if ((null != sinkHelper.m_ModifiedDelegate)
-                            && (sinkHelper.m_ModifiedDelegate.Equals(TheDelegate))) 
+                            && (sinkHelper.m_ModifiedDelegate.Equals(handler))) 
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -139,7 +139,7 @@ namespace MediumWeightVisualsLib
             }
         }
 
-        public void remove_ResetApplied(_IConverterViewEvents_ResetAppliedEventHandler TheDelegate)
+        public void remove_ResetApplied(_IConverterViewEvents_ResetAppliedEventHandler handler)
         {
             lock (this)
             {
@@ -150,7 +150,7 @@ namespace MediumWeightVisualsLib
                     {
                         _IConverterViewEvents_SinkHelper sinkHelper = (_IConverterViewEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if ((null != sinkHelper.m_ResetAppliedDelegate) &&
-                            (sinkHelper.m_ResetAppliedDelegate.Equals(TheDelegate)))
+                            (sinkHelper.m_ResetAppliedDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);

@@ -13,12 +13,12 @@ namespace MediumWeightVisualsLib {
     public _IDetailViewEvents_RemovePagesEventHandler m_RemovePagesDelegate;
     public int m_dwCookie;
     /// <summary>
-    /// A handler may change portClosed and the native caller sees the new value; with no delegate
+    /// A handler may change Cancel and the native caller sees the new value; with no delegate
     /// the flag is returned unchanged.
     /// </summary>
-    public void RemovePages(object pageToRemove, [In, Out] ref bool portClosed) {
+    public void RemovePages(object Document, [In, Out] ref bool Cancel) {
       if ((m_RemovePagesDelegate != null))
-        m_RemovePagesDelegate(pageToRemove, ref portClosed);
+        m_RemovePagesDelegate(Document, ref Cancel);
     }
     internal _IDetailViewEvents_SinkHelper() {
       this.m_dwCookie = 0;
@@ -55,9 +55,8 @@ namespace MediumWeightVisualsLib {
           250, 
           151, 
           98});
-      IConnectionPointContainer temp0 = ((IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target));
-      temp0.FindConnectionPoint(ref rguid, out pCP);
-      this.m_ConnectionPoint = ((IConnectionPoint)(pCP));
+      ((IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref rguid, out pCP);
+      this.m_ConnectionPoint = pCP;
       this.m_aEventSinkHelpers = new ArrayList();
     }
     public void add_RemovePages(_IDetailViewEvents_RemovePagesEventHandler handler) {
@@ -78,7 +77,7 @@ namespace MediumWeightVisualsLib {
       lock (this) {
         if ((this.m_aEventSinkHelpers != null)) {
           int count = this.m_aEventSinkHelpers.Count;
-          for (int index = 0; (index < count); index = (int)((index + 1))) {
+          for (int index = 0; (index < count); index = (index + 1)) {
 	    _IDetailViewEvents_SinkHelper eventSinkHelper = ((_IDetailViewEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
             if (((eventSinkHelper.m_RemovePagesDelegate != null) && eventSinkHelper.m_RemovePagesDelegate.Equals(handler))) {
               this.m_aEventSinkHelpers.RemoveAt(index);

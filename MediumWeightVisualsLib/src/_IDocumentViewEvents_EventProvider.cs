@@ -58,23 +58,23 @@ namespace MediumWeightVisualsLib
             Monitor.Enter(this);
             try
             {
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     // Runs for the first subscriber, or the first one since the last subscriber
                     // was removed.
                     this.Init();
                 }
-                _IDocumentViewEvents_SinkHelper obj2 = new _IDocumentViewEvents_SinkHelper();
+                _IDocumentViewEvents_SinkHelper helper = new _IDocumentViewEvents_SinkHelper();
                 // If Advise throws, the helper is never listed, so there is nothing to unadvise.
                 // The connection point found by Init stays cached for the next add.
-                this.m_ConnectionPoint.Advise(obj2, out num);
+                this.m_ConnectionPoint.Advise(helper, out cookie);
                 // Unadvise needs this cookie later to disconnect exactly this sink.
-                obj2.m_dwCookie = num;
+                helper.m_dwCookie = cookie;
                 // Set after Advise. An event arriving in between finds a null delegate, and the
                 // sink ignores it.
-                obj2.m_SelectedDocumentChangedDelegate = handler;
-                this.m_aEventSinkHelpers.Add(obj2);
+                helper.m_SelectedDocumentChangedDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -146,16 +146,16 @@ namespace MediumWeightVisualsLib
             Monitor.Enter(this);
             try
             {
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
-                _IDocumentViewEvents_SinkHelper obj2 = new _IDocumentViewEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(obj2, out num);
-                obj2.m_dwCookie = num;
-                obj2.m_DocumentTitleChangedDelegate = handler;
-                this.m_aEventSinkHelpers.Add(obj2);
+                _IDocumentViewEvents_SinkHelper helper = new _IDocumentViewEvents_SinkHelper();
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_DocumentTitleChangedDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -216,16 +216,16 @@ namespace MediumWeightVisualsLib
             Monitor.Enter(this);
             try
             {
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
-                _IDocumentViewEvents_SinkHelper obj2 = new _IDocumentViewEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(obj2, out num);
-                obj2.m_dwCookie = num;
-                obj2.m_CloseDocumentDelegate = handler;
-                this.m_aEventSinkHelpers.Add(obj2);
+                _IDocumentViewEvents_SinkHelper helper = new _IDocumentViewEvents_SinkHelper();
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_CloseDocumentDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -286,16 +286,16 @@ namespace MediumWeightVisualsLib
             Monitor.Enter(this);
             try
             {
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
-                _IDocumentViewEvents_SinkHelper obj2 = new _IDocumentViewEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(obj2, out num);
-                obj2.m_dwCookie = num;
-                obj2.m_RegisterDocumentDelegate = handler;
-                this.m_aEventSinkHelpers.Add(obj2);
+                _IDocumentViewEvents_SinkHelper helper = new _IDocumentViewEvents_SinkHelper();
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_RegisterDocumentDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -356,16 +356,16 @@ namespace MediumWeightVisualsLib
             Monitor.Enter(this);
             try
             {
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
-                _IDocumentViewEvents_SinkHelper obj2 = new _IDocumentViewEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(obj2, out num);
-                obj2.m_dwCookie = num;
-                obj2.m_UnregisterDocumentDelegate = handler;
-                this.m_aEventSinkHelpers.Add(obj2);
+                _IDocumentViewEvents_SinkHelper helper = new _IDocumentViewEvents_SinkHelper();
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_UnregisterDocumentDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -419,7 +419,7 @@ namespace MediumWeightVisualsLib
         }
 
         /// <summary>
-        /// Subscribes a page-removal handler; the handler's reload flag is passed back through its
+        /// Subscribes a page-removal handler; the handler's Cancel flag is passed back through its
         /// sink.
         /// </summary>
         public void add_RemovePages(_IDocumentViewEvents_RemovePagesEventHandler handler)
@@ -427,16 +427,16 @@ namespace MediumWeightVisualsLib
             Monitor.Enter(this);
             try
             {
-                int num;
+                int cookie;
                 if (this.m_ConnectionPoint == null)
                 {
                     this.Init();
                 }
-                _IDocumentViewEvents_SinkHelper obj2 = new _IDocumentViewEvents_SinkHelper();
-                this.m_ConnectionPoint.Advise(obj2, out num);
-                obj2.m_dwCookie = num;
-                obj2.m_RemovePagesDelegate = handler;
-                this.m_aEventSinkHelpers.Add(obj2);
+                _IDocumentViewEvents_SinkHelper helper = new _IDocumentViewEvents_SinkHelper();
+                this.m_ConnectionPoint.Advise(helper, out cookie);
+                helper.m_dwCookie = cookie;
+                helper.m_RemovePagesDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {

@@ -18,7 +18,7 @@ namespace MediumWeightVisualsLib
 			IConnectionPoint ppCP;
 			Guid riid = new Guid(new byte[] { 179, 98, 202, 219, 97, 60, 142, 68, 168, 31, 231, 160, 84, 208, 19, 104 });
 			((IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out ppCP);
-			m_ConnectionPoint = (IConnectionPoint)ppCP;
+			m_ConnectionPoint = ppCP;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 		public void add_CloseMachine(_IMachineCloser_CloseMachineEventHandler handler)

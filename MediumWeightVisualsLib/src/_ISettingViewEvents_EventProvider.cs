@@ -24,16 +24,16 @@ namespace MediumWeightVisualsLib
             // Passed to FindConnectionPoint, so it must match the IID of the container's outgoing
             // event interface; if the container has no such point, the lookup fails with a
             // COMException.
-            Guid TheGuid = new Guid(new byte[] { 189, 56, 191, 49, 187, 145, 202, 67, 141, 188, 3, 255, 206, 68, 51, 187 });
+            Guid riid = new Guid(new byte[] { 189, 56, 191, 49, 187, 145, 202, 67, 141, 188, 3, 255, 206, 68, 51, 187 });
 
-            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref TheGuid, out pConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pConnectionPoint;
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out pConnectionPoint);
+            m_ConnectionPoint = pConnectionPoint;
             // The connection point and the list are set together here and cleared together on the
             // last removal, so both are null or both are set.
             m_aEventSinkHelpers = new ArrayList();
         }
 
-        public void add_AddNode(_ISettingViewEvents_AddNodeEventHandler TheDelegate)
+        public void add_AddNode(_ISettingViewEvents_AddNodeEventHandler handler)
         {
             // One lock covers the lazy Init, the list and the connection point for every add and
             // remove method.
@@ -49,7 +49,7 @@ namespace MediumWeightVisualsLib
                 sinkHelper.m_dwCookie = dwCookie;
                 // Only this event's field is set; the helper's other callbacks see null and do
                 // nothing.
-                sinkHelper.m_AddNodeDelegate = TheDelegate;
+                sinkHelper.m_AddNodeDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
@@ -59,7 +59,7 @@ namespace MediumWeightVisualsLib
         /// equals the argument. A delegate added twice needs two removals, and an unknown one is
         /// ignored.
         /// </summary>
-        public void remove_AddNode(_ISettingViewEvents_AddNodeEventHandler TheDelegate)
+        public void remove_AddNode(_ISettingViewEvents_AddNodeEventHandler handler)
         {
             lock (this)
             {
@@ -72,7 +72,7 @@ namespace MediumWeightVisualsLib
                     {
                         _ISettingViewEvents_SinkHelper sinkHelper = (_ISettingViewEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if ((null != sinkHelper.m_AddNodeDelegate) &&
-                            (sinkHelper.m_AddNodeDelegate.Equals(TheDelegate)))
+                            (sinkHelper.m_AddNodeDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -97,7 +97,7 @@ namespace MediumWeightVisualsLib
         /// <summary>
         /// Same steps as add_AddNode, but fills the TranslateValues field.
         /// </summary>
-        public void add_TranslateValues(_ISettingViewEvents_TranslateValuesEventHandler TheDelegate)
+        public void add_TranslateValues(_ISettingViewEvents_TranslateValuesEventHandler handler)
         {
             lock (this)
             {
@@ -107,7 +107,7 @@ namespace MediumWeightVisualsLib
                 int dwCookie = 0;
                 m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
                 sinkHelper.m_dwCookie = dwCookie;
-                sinkHelper.m_TranslateValuesDelegate = TheDelegate;
+                sinkHelper.m_TranslateValuesDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
@@ -116,7 +116,7 @@ namespace MediumWeightVisualsLib
         /// Same matching and teardown rules as remove_AddNode, applied to the TranslateValues
         /// field.
         /// </summary>
-        public void remove_TranslateValues(_ISettingViewEvents_TranslateValuesEventHandler TheDelegate)
+        public void remove_TranslateValues(_ISettingViewEvents_TranslateValuesEventHandler handler)
         {
             lock (this)
             {
@@ -127,7 +127,7 @@ namespace MediumWeightVisualsLib
                     {
                         _ISettingViewEvents_SinkHelper sinkHelper = (_ISettingViewEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if ((null != sinkHelper.m_TranslateValuesDelegate) &&
-                            (sinkHelper.m_TranslateValuesDelegate.Equals(TheDelegate)))
+                            (sinkHelper.m_TranslateValuesDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -144,7 +144,7 @@ namespace MediumWeightVisualsLib
             }
         }
 
-        public void add_InputError(_ISettingViewEvents_InputErrorEventHandler TheDelegate)
+        public void add_InputError(_ISettingViewEvents_InputErrorEventHandler handler)
         {
             lock (this)
             {
@@ -154,12 +154,12 @@ namespace MediumWeightVisualsLib
                 int dwCookie = 0;
                 m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
                 sinkHelper.m_dwCookie = dwCookie;
-                sinkHelper.m_InputErrorDelegate = TheDelegate;
+                sinkHelper.m_InputErrorDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
-        public void remove_InputError(_ISettingViewEvents_InputErrorEventHandler TheDelegate)
+        public void remove_InputError(_ISettingViewEvents_InputErrorEventHandler handler)
         {
             lock (this)
             {
@@ -170,7 +170,7 @@ namespace MediumWeightVisualsLib
                     {
                         _ISettingViewEvents_SinkHelper sinkHelper = (_ISettingViewEvents_SinkHelper)m_aEventSinkHelpers[index];
                         if ((null != sinkHelper.m_InputErrorDelegate) &&
-                            (sinkHelper.m_InputErrorDelegate.Equals(TheDelegate)))
+                            (sinkHelper.m_InputErrorDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
