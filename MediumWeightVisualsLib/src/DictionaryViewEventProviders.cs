@@ -31,35 +31,35 @@ namespace MediumWeightVisualsLib
 
 
 		/// <summary>
-		/// name and cancel are both passed by reference, so a handler can rename the dictionary or
+		/// Name and Cancel are both passed by reference, so a handler can rename the dictionary or
 		/// veto it. Either change reaches the native caller.
 		/// </summary>
-		public void AddDictionary(int index, int id, ref string name, ref bool cancel)
+		public void AddDictionary(int Language, int ID, ref string Name, ref bool Cancel)
 		{
 			if (m_AddDictionaryDelegate != null)
 			{
-				m_AddDictionaryDelegate(index, id, ref name, ref cancel);
+				m_AddDictionaryDelegate(Language, ID, ref Name, ref Cancel);
 			}
 		}
 
 
-		public void DictionaryChanged(int index, int id, string name, bool isNew)
+		public void DictionaryChanged(int Language, int ID, string Name, bool Enabled)
 		{
 			if (m_DictionaryChangedDelegate != null)
 			{
-				m_DictionaryChangedDelegate(index, id, name, isNew);
+				m_DictionaryChangedDelegate(Language, ID, Name, Enabled);
 			}
 		}
 
 
 		/// <summary>
-		/// cancel is passed by reference so that a handler can refuse the change.
+		/// Cancel is passed by reference so that a handler can refuse the change.
 		/// </summary>
-		public void DictionaryChanging(int index, int id, string name, bool isNew, ref bool cancel)
+		public void DictionaryChanging(int Language, int ID, string Name, bool Enabled, ref bool Cancel)
 		{
 			if (m_DictionaryChangingDelegate != null)
 			{
-				m_DictionaryChangingDelegate(index, id, name, isNew, ref cancel);
+				m_DictionaryChangingDelegate(Language, ID, Name, Enabled, ref Cancel);
 			}
 		}
 	}
@@ -133,19 +133,19 @@ namespace MediumWeightVisualsLib
 		}
 
 
-		public void add_AddDictionary(_IDictionaryViewEvents_AddDictionaryEventHandler value)
+		public void add_AddDictionary(_IDictionaryViewEvents_AddDictionaryEventHandler handler)
 		{
 			lock (this)
 			{
 				_IDictionaryViewEvents_SinkHelper helper = Advise();
-				helper.m_AddDictionaryDelegate = value;
+				helper.m_AddDictionaryDelegate = handler;
 				// This has to follow Advise, because Advise may be what creates the list.
 				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 
 
-		public void remove_AddDictionary(_IDictionaryViewEvents_AddDictionaryEventHandler value)
+		public void remove_AddDictionary(_IDictionaryViewEvents_AddDictionaryEventHandler handler)
 		{
 			lock (this)
 			{
@@ -159,7 +159,7 @@ namespace MediumWeightVisualsLib
 				for (int i = 0; i < count; i++)
 				{
 					_IDictionaryViewEvents_SinkHelper helper = (_IDictionaryViewEvents_SinkHelper) m_aEventSinkHelpers[i];
-					if (helper.m_AddDictionaryDelegate != null && helper.m_AddDictionaryDelegate.Equals(value))
+					if (helper.m_AddDictionaryDelegate != null && helper.m_AddDictionaryDelegate.Equals(handler))
 					{
 						Unadvise(i, helper, count);
 						// The loop stops at the first match because RemoveAt shifts the later
@@ -171,18 +171,18 @@ namespace MediumWeightVisualsLib
 		}
 
 
-		public void add_DictionaryChanged(_IDictionaryViewEvents_DictionaryChangedEventHandler value)
+		public void add_DictionaryChanged(_IDictionaryViewEvents_DictionaryChangedEventHandler handler)
 		{
 			lock (this)
 			{
 				_IDictionaryViewEvents_SinkHelper helper = Advise();
-				helper.m_DictionaryChangedDelegate = value;
+				helper.m_DictionaryChangedDelegate = handler;
 				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 
 
-		public void remove_DictionaryChanged(_IDictionaryViewEvents_DictionaryChangedEventHandler value)
+		public void remove_DictionaryChanged(_IDictionaryViewEvents_DictionaryChangedEventHandler handler)
 		{
 			lock (this)
 			{
@@ -194,7 +194,7 @@ namespace MediumWeightVisualsLib
 				for (int i = 0; i < count; i++)
 				{
 					_IDictionaryViewEvents_SinkHelper helper = (_IDictionaryViewEvents_SinkHelper) m_aEventSinkHelpers[i];
-					if (helper.m_DictionaryChangedDelegate != null && helper.m_DictionaryChangedDelegate.Equals(value))
+					if (helper.m_DictionaryChangedDelegate != null && helper.m_DictionaryChangedDelegate.Equals(handler))
 					{
 						Unadvise(i, helper, count);
 						break;
@@ -204,18 +204,18 @@ namespace MediumWeightVisualsLib
 		}
 
 
-		public void add_DictionaryChanging(_IDictionaryViewEvents_DictionaryChangingEventHandler value)
+		public void add_DictionaryChanging(_IDictionaryViewEvents_DictionaryChangingEventHandler handler)
 		{
 			lock (this)
 			{
 				_IDictionaryViewEvents_SinkHelper helper = Advise();
-				helper.m_DictionaryChangingDelegate = value;
+				helper.m_DictionaryChangingDelegate = handler;
 				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 
 
-		public void remove_DictionaryChanging(_IDictionaryViewEvents_DictionaryChangingEventHandler value)
+		public void remove_DictionaryChanging(_IDictionaryViewEvents_DictionaryChangingEventHandler handler)
 		{
 			lock (this)
 			{
@@ -227,7 +227,7 @@ namespace MediumWeightVisualsLib
 				for (int i = 0; i < count; i++)
 				{
 					_IDictionaryViewEvents_SinkHelper helper = (_IDictionaryViewEvents_SinkHelper) m_aEventSinkHelpers[i];
-					if (helper.m_DictionaryChangingDelegate != null && helper.m_DictionaryChangingDelegate.Equals(value))
+					if (helper.m_DictionaryChangingDelegate != null && helper.m_DictionaryChangingDelegate.Equals(handler))
 					{
 						Unadvise(i, helper, count);
 						break;
@@ -287,32 +287,32 @@ namespace MediumWeightVisualsLib
 
 
 		/// <summary>
-		/// name and cancel are passed by reference, so a handler's rename or veto flows back to the
+		/// Name and Cancel are passed by reference, so a handler's rename or veto flows back to the
 		/// native caller.
 		/// </summary>
-		public void AddDictionary(int index, int id, ref string name, ref bool cancel)
+		public void AddDictionary(int Language, int ID, ref string Name, ref bool Cancel)
 		{
 			if (m_AddDictionaryDelegate != null)
 			{
-				m_AddDictionaryDelegate(index, id, ref name, ref cancel);
+				m_AddDictionaryDelegate(Language, ID, ref Name, ref Cancel);
 			}
 		}
 
 
-		public void DictionaryChanged(int index, int id, string name, bool isNew)
+		public void DictionaryChanged(int Language, int ID, string Name, bool Enabled)
 		{
 			if (m_DictionaryChangedDelegate != null)
 			{
-				m_DictionaryChangedDelegate(index, id, name, isNew);
+				m_DictionaryChangedDelegate(Language, ID, Name, Enabled);
 			}
 		}
 
 
-		public void DictionaryChanging(int index, int id, string name, bool isNew, ref bool cancel)
+		public void DictionaryChanging(int Language, int ID, string Name, bool Enabled, ref bool Cancel)
 		{
 			if (m_DictionaryChangingDelegate != null)
 			{
-				m_DictionaryChangingDelegate(index, id, name, isNew, ref cancel);
+				m_DictionaryChangingDelegate(Language, ID, Name, Enabled, ref Cancel);
 			}
 		}
 	}

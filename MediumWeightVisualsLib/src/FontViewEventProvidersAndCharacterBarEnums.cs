@@ -30,37 +30,37 @@ namespace MediumWeightVisualsLib
         public int m_dwCookie;
 
         /// <summary>
-        /// pb is passed by reference so the value a handler sets reaches the native caller. With no
-        /// handler attached, pb comes back unchanged.
+        /// Cancel is passed by reference so the value a handler sets reaches the native caller. With no
+        /// handler attached, Cancel comes back unchanged.
         /// </summary>
-        public void AddFont(string fontName, ref bool pb)
+        public void AddFont(string FontName, ref bool Cancel)
         {
             // The native side calls every method on every advised sink. Only the sink made for an
             // AddFont handler has this delegate set, so the null check filters out the calls meant
             // for the other sinks.
             if (m_AddFontDelegate != null)
             {
-                m_AddFontDelegate(fontName, ref pb);
+                m_AddFontDelegate(FontName, ref Cancel);
             }
         }
 
-        public void FontChanged(string fontName, bool recent)
+        public void FontChanged(string FontName, bool Enabled)
         {
             if (m_FontChangedDelegate != null)
             {
-                m_FontChangedDelegate(fontName, recent);
+                m_FontChangedDelegate(FontName, Enabled);
             }
         }
 
         /// <summary>
-        /// Same pass-through as AddFont: a handler can change pb, and the native caller reads the
+        /// Same pass-through as AddFont: a handler can change Cancel, and the native caller reads the
         /// result.
         /// </summary>
-        public void FontChanging(string fontName, bool recent, ref bool pb)
+        public void FontChanging(string FontName, bool Enabled, ref bool Cancel)
         {
             if (m_FontChangingDelegate != null)
             {
-                m_FontChangingDelegate(fontName, recent, ref pb);
+                m_FontChangingDelegate(FontName, Enabled, ref Cancel);
             }
         }
 
@@ -110,9 +110,9 @@ namespace MediumWeightVisualsLib
                 {
                     if (m_aEventSinkHelpers != null)
                     {
-                        foreach (IFontViewEvents_SinkHelper iFontViewEvents_SinkHelper in m_aEventSinkHelpers)
+                        foreach (IFontViewEvents_SinkHelper helper in m_aEventSinkHelpers)
                         {
-                            m_ConnectionPoint.Unadvise(iFontViewEvents_SinkHelper.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                         }
                         m_aEventSinkHelpers = null;
                     }
@@ -169,16 +169,16 @@ namespace MediumWeightVisualsLib
                 {
                     Init();
                 }
-                IFontViewEvents_SinkHelper iFontViewEvents_SinkHelper = new IFontViewEvents_SinkHelper();
+                IFontViewEvents_SinkHelper helper = new IFontViewEvents_SinkHelper();
                 int dwCookie = 0;
                 // Advise runs before the sink is stored. If it throws, nothing is added to the
                 // list, so the list only holds sinks that have a valid cookie.
-                m_ConnectionPoint.Advise(iFontViewEvents_SinkHelper, out dwCookie);
-                iFontViewEvents_SinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(helper, out dwCookie);
+                helper.m_dwCookie = dwCookie;
                 // Until this assignment the sink is already advised, but its delegate is null. An
                 // event delivered in that gap passes the null check in the sink and is dropped.
-                iFontViewEvents_SinkHelper.m_AddFontDelegate = handler;
-                m_aEventSinkHelpers.Add(iFontViewEvents_SinkHelper);
+                helper.m_AddFontDelegate = handler;
+                m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -208,13 +208,13 @@ namespace MediumWeightVisualsLib
                 int count = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
-                    IFontViewEvents_SinkHelper iFontViewEvents_SinkHelper = (IFontViewEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    IFontViewEvents_SinkHelper helper = (IFontViewEvents_SinkHelper)m_aEventSinkHelpers[i];
                     // Delegate equality compares the target and the method, so a new delegate
                     // built from the same method on the same object matches the stored one.
-                    if (iFontViewEvents_SinkHelper.m_AddFontDelegate != null && iFontViewEvents_SinkHelper.m_AddFontDelegate.Equals(handler))
+                    if (helper.m_AddFontDelegate != null && helper.m_AddFontDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
-                        m_ConnectionPoint.Unadvise(iFontViewEvents_SinkHelper.m_dwCookie);
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                         if (count == 1)
                         {
                             // The last sink is gone, so the connection point is released and both
@@ -246,12 +246,12 @@ namespace MediumWeightVisualsLib
                 {
                     Init();
                 }
-                IFontViewEvents_SinkHelper iFontViewEvents_SinkHelper = new IFontViewEvents_SinkHelper();
+                IFontViewEvents_SinkHelper helper = new IFontViewEvents_SinkHelper();
                 int dwCookie = 0;
-                m_ConnectionPoint.Advise(iFontViewEvents_SinkHelper, out dwCookie);
-                iFontViewEvents_SinkHelper.m_dwCookie = dwCookie;
-                iFontViewEvents_SinkHelper.m_FontChangedDelegate = handler;
-                m_aEventSinkHelpers.Add(iFontViewEvents_SinkHelper);
+                m_ConnectionPoint.Advise(helper, out dwCookie);
+                helper.m_dwCookie = dwCookie;
+                helper.m_FontChangedDelegate = handler;
+                m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -274,11 +274,11 @@ namespace MediumWeightVisualsLib
                 int count = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
-                    IFontViewEvents_SinkHelper iFontViewEvents_SinkHelper = (IFontViewEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (iFontViewEvents_SinkHelper.m_FontChangedDelegate != null && iFontViewEvents_SinkHelper.m_FontChangedDelegate.Equals(handler))
+                    IFontViewEvents_SinkHelper helper = (IFontViewEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    if (helper.m_FontChangedDelegate != null && helper.m_FontChangedDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
-                        m_ConnectionPoint.Unadvise(iFontViewEvents_SinkHelper.m_dwCookie);
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                         if (count == 1)
                         {
                             Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -307,12 +307,12 @@ namespace MediumWeightVisualsLib
                 {
                     Init();
                 }
-                IFontViewEvents_SinkHelper iFontViewEvents_SinkHelper = new IFontViewEvents_SinkHelper();
+                IFontViewEvents_SinkHelper helper = new IFontViewEvents_SinkHelper();
                 int dwCookie = 0;
-                m_ConnectionPoint.Advise(iFontViewEvents_SinkHelper, out dwCookie);
-                iFontViewEvents_SinkHelper.m_dwCookie = dwCookie;
-                iFontViewEvents_SinkHelper.m_FontChangingDelegate = handler;
-                m_aEventSinkHelpers.Add(iFontViewEvents_SinkHelper);
+                m_ConnectionPoint.Advise(helper, out dwCookie);
+                helper.m_dwCookie = dwCookie;
+                helper.m_FontChangingDelegate = handler;
+                m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -335,11 +335,11 @@ namespace MediumWeightVisualsLib
                 int count = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
-                    IFontViewEvents_SinkHelper iFontViewEvents_SinkHelper = (IFontViewEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (iFontViewEvents_SinkHelper.m_FontChangingDelegate != null && iFontViewEvents_SinkHelper.m_FontChangingDelegate.Equals(handler))
+                    IFontViewEvents_SinkHelper helper = (IFontViewEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    if (helper.m_FontChangingDelegate != null && helper.m_FontChangingDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
-                        m_ConnectionPoint.Unadvise(iFontViewEvents_SinkHelper.m_dwCookie);
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                         if (count == 1)
                         {
                             Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -394,9 +394,9 @@ namespace MediumWeightVisualsLib
                 {
                     if (m_aEventSinkHelpers != null)
                     {
-                        foreach (_IFontViewEvents_SinkHelper _IFontViewEvents_SinkHelper in m_aEventSinkHelpers)
+                        foreach (_IFontViewEvents_SinkHelper helper in m_aEventSinkHelpers)
                         {
-                            m_ConnectionPoint.Unadvise(_IFontViewEvents_SinkHelper.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                         }
                         m_aEventSinkHelpers = null;
                     }
@@ -444,12 +444,12 @@ namespace MediumWeightVisualsLib
                 {
                     Init();
                 }
-                _IFontViewEvents_SinkHelper _IFontViewEvents_SinkHelper = new _IFontViewEvents_SinkHelper();
+                _IFontViewEvents_SinkHelper helper = new _IFontViewEvents_SinkHelper();
                 int dwCookie = 0;
-                m_ConnectionPoint.Advise(_IFontViewEvents_SinkHelper, out dwCookie);
-                _IFontViewEvents_SinkHelper.m_dwCookie = dwCookie;
-                _IFontViewEvents_SinkHelper.m_AddFontDelegate = handler;
-                m_aEventSinkHelpers.Add(_IFontViewEvents_SinkHelper);
+                m_ConnectionPoint.Advise(helper, out dwCookie);
+                helper.m_dwCookie = dwCookie;
+                helper.m_AddFontDelegate = handler;
+                m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -469,11 +469,11 @@ namespace MediumWeightVisualsLib
                 int count = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
-                    _IFontViewEvents_SinkHelper _IFontViewEvents_SinkHelper = (_IFontViewEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (_IFontViewEvents_SinkHelper.m_AddFontDelegate != null && _IFontViewEvents_SinkHelper.m_AddFontDelegate.Equals(handler))
+                    _IFontViewEvents_SinkHelper helper = (_IFontViewEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    if (helper.m_AddFontDelegate != null && helper.m_AddFontDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
-                        m_ConnectionPoint.Unadvise(_IFontViewEvents_SinkHelper.m_dwCookie);
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                         if (count == 1)
                         {
                             Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -499,12 +499,12 @@ namespace MediumWeightVisualsLib
                 {
                     Init();
                 }
-                _IFontViewEvents_SinkHelper _IFontViewEvents_SinkHelper = new _IFontViewEvents_SinkHelper();
+                _IFontViewEvents_SinkHelper helper = new _IFontViewEvents_SinkHelper();
                 int dwCookie = 0;
-                m_ConnectionPoint.Advise(_IFontViewEvents_SinkHelper, out dwCookie);
-                _IFontViewEvents_SinkHelper.m_dwCookie = dwCookie;
-                _IFontViewEvents_SinkHelper.m_FontChangedDelegate = handler;
-                m_aEventSinkHelpers.Add(_IFontViewEvents_SinkHelper);
+                m_ConnectionPoint.Advise(helper, out dwCookie);
+                helper.m_dwCookie = dwCookie;
+                helper.m_FontChangedDelegate = handler;
+                m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -524,11 +524,11 @@ namespace MediumWeightVisualsLib
                 int count = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
-                    _IFontViewEvents_SinkHelper _IFontViewEvents_SinkHelper = (_IFontViewEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (_IFontViewEvents_SinkHelper.m_FontChangedDelegate != null && _IFontViewEvents_SinkHelper.m_FontChangedDelegate.Equals(handler))
+                    _IFontViewEvents_SinkHelper helper = (_IFontViewEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    if (helper.m_FontChangedDelegate != null && helper.m_FontChangedDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
-                        m_ConnectionPoint.Unadvise(_IFontViewEvents_SinkHelper.m_dwCookie);
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                         if (count == 1)
                         {
                             Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -554,12 +554,12 @@ namespace MediumWeightVisualsLib
                 {
                     Init();
                 }
-                _IFontViewEvents_SinkHelper _IFontViewEvents_SinkHelper = new _IFontViewEvents_SinkHelper();
+                _IFontViewEvents_SinkHelper helper = new _IFontViewEvents_SinkHelper();
                 int dwCookie = 0;
-                m_ConnectionPoint.Advise(_IFontViewEvents_SinkHelper, out dwCookie);
-                _IFontViewEvents_SinkHelper.m_dwCookie = dwCookie;
-                _IFontViewEvents_SinkHelper.m_FontChangingDelegate = handler;
-                m_aEventSinkHelpers.Add(_IFontViewEvents_SinkHelper);
+                m_ConnectionPoint.Advise(helper, out dwCookie);
+                helper.m_dwCookie = dwCookie;
+                helper.m_FontChangingDelegate = handler;
+                m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -579,11 +579,11 @@ namespace MediumWeightVisualsLib
                 int count = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
-                    _IFontViewEvents_SinkHelper _IFontViewEvents_SinkHelper = (_IFontViewEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (_IFontViewEvents_SinkHelper.m_FontChangingDelegate != null && _IFontViewEvents_SinkHelper.m_FontChangingDelegate.Equals(handler))
+                    _IFontViewEvents_SinkHelper helper = (_IFontViewEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    if (helper.m_FontChangingDelegate != null && helper.m_FontChangingDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
-                        m_ConnectionPoint.Unadvise(_IFontViewEvents_SinkHelper.m_dwCookie);
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                         if (count == 1)
                         {
                             Marshal.ReleaseComObject(m_ConnectionPoint);

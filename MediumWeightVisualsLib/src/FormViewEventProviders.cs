@@ -29,7 +29,7 @@ namespace MediumWeightVisualsLib
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmpConnectionPoint = null;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
             // The 16 bytes are in Guid(byte[]) order and must match the host's outgoing interface
             // exactly; with any other value FindConnectionPoint finds no matching point.
             Guid CPGuid = new Guid(new byte[]
@@ -51,8 +51,8 @@ namespace MediumWeightVisualsLib
                 , 99
                 , 224
             });
-            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref CPGuid, out tmpConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmpConnectionPoint;
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref CPGuid, out connectionPoint);
+            m_ConnectionPoint = connectionPoint;
             // The list is recreated here so that a reconnect after the last remove starts from
             // zero sinks.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -331,11 +331,11 @@ namespace MediumWeightVisualsLib
         /// The argument must implement IConnectionPointContainer, or the cast throws here; no
         /// connection is made until a handler is added.
         /// </summary>
-        public _IFormViewEvents_EventProvider(object param0)
+        public _IFormViewEvents_EventProvider(object container)
         {
             // False makes this a short weak reference, so it does not track the object past
             // finalization.
-            this.m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)param0, false);
+            this.m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container, false);
         }
 
         /// <summary>
@@ -385,7 +385,7 @@ namespace MediumWeightVisualsLib
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmpConnectionPoint = null;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
             // These bytes must match this interface exactly and are separate from the other
             // provider's identifier; the two cannot be swapped.
             Guid CPGuid = new Guid(new byte[]
@@ -407,8 +407,8 @@ namespace MediumWeightVisualsLib
                 , 90
                 , 63
             });
-            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref CPGuid, out tmpConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmpConnectionPoint;
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(this.m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref CPGuid, out connectionPoint);
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -706,9 +706,9 @@ namespace MediumWeightVisualsLib
         /// The argument must implement IConnectionPointContainer, or the cast throws; connecting
         /// waits until the first add.
         /// </summary>
-        public IFormViewEvents_EventProvider(object param0)
+        public IFormViewEvents_EventProvider(object container)
         {
-            this.m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)param0, false);
+            this.m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container, false);
         }
 
         /// <summary>

@@ -25,46 +25,46 @@ namespace MediumWeightVisualsLib
 		public int m_dwCookie;
 		/// <summary>
 		/// The handler's parameter is out, so it must assign a value. That value goes back to the
-		/// native caller through _p1.
+		/// native caller through Resources.
 		/// </summary>
-		public void GetResources(RESOURCE_TYPE _p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] out object _p1)
+		public void GetResources(RESOURCE_TYPE Type, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] out object Resources)
 		{
 			// A null delegate means this sink was advised for a different event. Returning without
 			// a call is the normal case.
 			if (m_GetResourcesDelegate == null)
 			{
-				_p1 = null;
+				Resources = null;
 				return;
 			}
-			m_GetResourcesDelegate((MediumWeightVisualsLib.RESOURCE_TYPE )_p0, out _p1);
+			m_GetResourcesDelegate(Type, out Resources);
 		}
-		public void ResourceCreated(RESOURCE_TYPE _p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object _p1)
+		public void ResourceCreated(RESOURCE_TYPE Type, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object Resource)
 		{
 			if (m_ResourceCreatedDelegate == null)
 			{
 				return;
 			}
-			m_ResourceCreatedDelegate((MediumWeightVisualsLib.RESOURCE_TYPE )_p0, (object)_p1);
+			m_ResourceCreatedDelegate(Type, Resource);
 		}
-		public void ResourceChanged(RESOURCE_TYPE _p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object _p1)
+		public void ResourceChanged(RESOURCE_TYPE Type, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object Resource)
 		{
 			if (m_ResourceChangedDelegate == null)
 			{
 				return;
 			}
-			m_ResourceChangedDelegate((MediumWeightVisualsLib.RESOURCE_TYPE )_p0, (object)_p1);
+			m_ResourceChangedDelegate(Type, Resource);
 		}
 		/// <summary>
 		/// This interface passes only the resource type. The IResourceProvider variant also passes
 		/// an IDispatch object.
 		/// </summary>
-		public void ResourceSelectionChanged(RESOURCE_TYPE _p0)
+		public void ResourceSelectionChanged(RESOURCE_TYPE Type)
 		{
 			if (m_ResourceSelectionChangedDelegate == null)
 			{
 				return;
 			}
-			m_ResourceSelectionChangedDelegate((MediumWeightVisualsLib.RESOURCE_TYPE )_p0);
+			m_ResourceSelectionChangedDelegate(Type);
 		}
 
 		/// <summary>
@@ -91,15 +91,15 @@ namespace MediumWeightVisualsLib
 		/// </summary>
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint RetVal = null;
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
 			// Id of the event interface whose connection point is wanted. It must match the id the
 			// container answers to.
-			System.Guid g = new System.Guid(new byte [] {(byte)189, (byte)223, (byte)48, (byte)65, (byte)87, (byte)212, (byte)4, (byte)71, (byte)173, (byte)55, (byte)164, (byte)86, (byte)132, (byte)41, (byte)74, (byte)29});
-			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref g, out RetVal);
-			m_ConnectionPoint = RetVal;
+			System.Guid riid = new System.Guid(new byte [] {189, 223, 48, 65, 87, 212, 4, 71, 173, 55, 164, 86, 132, 41, 74, 29});
+			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out connectionPoint);
+			m_ConnectionPoint = connectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
-		public void add_GetResources(_IResourceProvider_GetResourcesEventHandler _param1)
+		public void add_GetResources(_IResourceProvider_GetResourcesEventHandler handler)
 		{
 			// Locking on this keeps adds and removes from interleaving, so Init, the list and the
 			// connection point change together.
@@ -123,7 +123,7 @@ namespace MediumWeightVisualsLib
 				sinkHelper.m_dwCookie = cookie;
 				// The delegate is set after Advise. An event arriving in between finds it null and
 				// is dropped.
-				sinkHelper.m_GetResourcesDelegate = _param1;
+				sinkHelper.m_GetResourcesDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -131,7 +131,7 @@ namespace MediumWeightVisualsLib
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		public void remove_GetResources(_IResourceProvider_GetResourcesEventHandler _param1)
+		public void remove_GetResources(_IResourceProvider_GetResourcesEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -148,7 +148,7 @@ namespace MediumWeightVisualsLib
 						// Delegate Equals compares target and method, so a handler built again
 						// from the same method on the same object still matches. Removing a
 						// handler that was never added changes nothing.
-						if (sinkHelper.m_GetResourcesDelegate != null && sinkHelper.m_GetResourcesDelegate.Equals(_param1))
+						if (sinkHelper.m_GetResourcesDelegate != null && sinkHelper.m_GetResourcesDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							// The stored cookie is the only key Unadvise accepts, and it detaches
@@ -159,7 +159,7 @@ namespace MediumWeightVisualsLib
 							// fields are cleared, so the next add runs Init again.
 							if (helperCount == 1)
 							{
-								System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -176,7 +176,7 @@ namespace MediumWeightVisualsLib
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		public void add_ResourceCreated(_IResourceProvider_ResourceCreatedEventHandler _param1)
+		public void add_ResourceCreated(_IResourceProvider_ResourceCreatedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -189,7 +189,7 @@ namespace MediumWeightVisualsLib
 				int cookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out cookie);
 				sinkHelper.m_dwCookie = cookie;
-				sinkHelper.m_ResourceCreatedDelegate = _param1;
+				sinkHelper.m_ResourceCreatedDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -197,7 +197,7 @@ namespace MediumWeightVisualsLib
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		public void remove_ResourceCreated(_IResourceProvider_ResourceCreatedEventHandler _param1)
+		public void remove_ResourceCreated(_IResourceProvider_ResourceCreatedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -209,13 +209,13 @@ namespace MediumWeightVisualsLib
 					for (i = 0; i < helperCount; i++)
 					{
 						_IResourceProvider_SinkHelper sinkHelper = (_IResourceProvider_SinkHelper)m_aEventSinkHelpers[i];
-						if (sinkHelper.m_ResourceCreatedDelegate != null && sinkHelper.m_ResourceCreatedDelegate.Equals(_param1))
+						if (sinkHelper.m_ResourceCreatedDelegate != null && sinkHelper.m_ResourceCreatedDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (helperCount == 1)
 							{
-								System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -229,7 +229,7 @@ namespace MediumWeightVisualsLib
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		public void add_ResourceChanged(_IResourceProvider_ResourceChangedEventHandler _param1)
+		public void add_ResourceChanged(_IResourceProvider_ResourceChangedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -242,7 +242,7 @@ namespace MediumWeightVisualsLib
 				int cookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out cookie);
 				sinkHelper.m_dwCookie = cookie;
-				sinkHelper.m_ResourceChangedDelegate = _param1;
+				sinkHelper.m_ResourceChangedDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -250,7 +250,7 @@ namespace MediumWeightVisualsLib
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		public void remove_ResourceChanged(_IResourceProvider_ResourceChangedEventHandler _param1)
+		public void remove_ResourceChanged(_IResourceProvider_ResourceChangedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -262,13 +262,13 @@ namespace MediumWeightVisualsLib
 					for (i = 0; i < helperCount; i++)
 					{
 						_IResourceProvider_SinkHelper sinkHelper = (_IResourceProvider_SinkHelper)m_aEventSinkHelpers[i];
-						if (sinkHelper.m_ResourceChangedDelegate != null && sinkHelper.m_ResourceChangedDelegate.Equals(_param1))
+						if (sinkHelper.m_ResourceChangedDelegate != null && sinkHelper.m_ResourceChangedDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (helperCount == 1)
 							{
-								System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -282,7 +282,7 @@ namespace MediumWeightVisualsLib
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		public void add_ResourceSelectionChanged(_IResourceProvider_ResourceSelectionChangedEventHandler _param1)
+		public void add_ResourceSelectionChanged(_IResourceProvider_ResourceSelectionChangedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -295,7 +295,7 @@ namespace MediumWeightVisualsLib
 				int cookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out cookie);
 				sinkHelper.m_dwCookie = cookie;
-				sinkHelper.m_ResourceSelectionChangedDelegate = _param1;
+				sinkHelper.m_ResourceSelectionChangedDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -303,7 +303,7 @@ namespace MediumWeightVisualsLib
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		public void remove_ResourceSelectionChanged(_IResourceProvider_ResourceSelectionChangedEventHandler _param1)
+		public void remove_ResourceSelectionChanged(_IResourceProvider_ResourceSelectionChangedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -315,13 +315,13 @@ namespace MediumWeightVisualsLib
 					for (i = 0; i < helperCount; i++)
 					{
 						_IResourceProvider_SinkHelper sinkHelper = (_IResourceProvider_SinkHelper)m_aEventSinkHelpers[i];
-						if (sinkHelper.m_ResourceSelectionChangedDelegate != null && sinkHelper.m_ResourceSelectionChangedDelegate.Equals(_param1))
+						if (sinkHelper.m_ResourceSelectionChangedDelegate != null && sinkHelper.m_ResourceSelectionChangedDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (helperCount == 1)
 							{
-								System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -341,7 +341,7 @@ namespace MediumWeightVisualsLib
 			// Only a weak reference is held, so this provider does not keep the container alive.
 			// The cast throws InvalidCastException here if the object is not a connection point
 			// container.
-			m_wkConnectionPointContainer = new System.WeakReference((object)(System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container, false);
+			m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container, false);
 		}
 		public void Dispose()
 		{
@@ -363,7 +363,7 @@ namespace MediumWeightVisualsLib
 						}
 						m_aEventSinkHelpers = null;
 					}
-					System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 					m_ConnectionPoint = null;
 				}
 			}
@@ -387,40 +387,40 @@ namespace MediumWeightVisualsLib
 		/// The parameter is ref, so the handler sees the value sent by the native caller, and
 		/// whatever it leaves there is passed back.
 		/// </summary>
-		public void GetResources(RESOURCE_TYPE _p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] ref object _p1)
+		public void GetResources(RESOURCE_TYPE Type, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] ref object Resources)
 		{
 			if (m_GetResourcesDelegate == null)
 			{
 				return;
 			}
-			m_GetResourcesDelegate((MediumWeightVisualsLib.RESOURCE_TYPE )_p0, ref  _p1);
+			m_GetResourcesDelegate(Type, ref  Resources);
 		}
-		public void ResourceCreated(RESOURCE_TYPE _p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object _p1)
+		public void ResourceCreated(RESOURCE_TYPE Type, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object Resource)
 		{
 			if (m_ResourceCreatedDelegate == null)
 			{
 				return;
 			}
-			m_ResourceCreatedDelegate((MediumWeightVisualsLib.RESOURCE_TYPE )_p0, (object)_p1);
+			m_ResourceCreatedDelegate(Type, Resource);
 		}
-		public void ResourceChanged(RESOURCE_TYPE _p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object _p1)
+		public void ResourceChanged(RESOURCE_TYPE Type, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object Resource)
 		{
 			if (m_ResourceChangedDelegate == null)
 			{
 				return;
 			}
-			m_ResourceChangedDelegate((MediumWeightVisualsLib.RESOURCE_TYPE )_p0, (object)_p1);
+			m_ResourceChangedDelegate(Type, Resource);
 		}
 		/// <summary>
 		/// Unlike the _IResourceProvider variant, this event also carries an IDispatch object.
 		/// </summary>
-		public void ResourceSelectionChanged(RESOURCE_TYPE _p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object _p1)
+		public void ResourceSelectionChanged(RESOURCE_TYPE Type, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object Resource)
 		{
 			if (m_ResourceSelectionChangedDelegate == null)
 			{
 				return;
 			}
-			m_ResourceSelectionChangedDelegate((MediumWeightVisualsLib.RESOURCE_TYPE )_p0, (object)_p1);
+			m_ResourceSelectionChangedDelegate(Type, Resource);
 		}
 
 		internal IResourceProvider_SinkHelper()
@@ -444,15 +444,15 @@ namespace MediumWeightVisualsLib
 		/// </summary>
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint RetVal = null;
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
 			// Id of the event interface whose connection point is wanted. It must match the id the
 			// container answers to.
-			System.Guid g = new System.Guid(new byte [] {(byte)159, (byte)42, (byte)62, (byte)14, (byte)131, (byte)62, (byte)163, (byte)68, (byte)133, (byte)245, (byte)203, (byte)216, (byte)44, (byte)67, (byte)251, (byte)221});
-			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref g, out RetVal);
-			m_ConnectionPoint = RetVal;
+			System.Guid riid = new System.Guid(new byte [] {159, 42, 62, 14, 131, 62, 163, 68, 133, 245, 203, 216, 44, 67, 251, 221});
+			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out connectionPoint);
+			m_ConnectionPoint = connectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
-		public void add_GetResources(IResourceProvider_GetResourcesEventHandler _param1)
+		public void add_GetResources(IResourceProvider_GetResourcesEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -467,7 +467,7 @@ namespace MediumWeightVisualsLib
 				// sink alone.
 				m_ConnectionPoint.Advise(sinkHelper, out cookie);
 				sinkHelper.m_dwCookie = cookie;
-				sinkHelper.m_GetResourcesDelegate = _param1;
+				sinkHelper.m_GetResourcesDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -475,7 +475,7 @@ namespace MediumWeightVisualsLib
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		public void remove_GetResources(IResourceProvider_GetResourcesEventHandler _param1)
+		public void remove_GetResources(IResourceProvider_GetResourcesEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -489,7 +489,7 @@ namespace MediumWeightVisualsLib
 						IResourceProvider_SinkHelper sinkHelper = (IResourceProvider_SinkHelper)m_aEventSinkHelpers[i];
 						// The first helper whose delegate equals the handler is detached. Other
 						// handlers on the same event keep their sinks.
-						if (sinkHelper.m_GetResourcesDelegate != null && sinkHelper.m_GetResourcesDelegate.Equals(_param1))
+						if (sinkHelper.m_GetResourcesDelegate != null && sinkHelper.m_GetResourcesDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -497,7 +497,7 @@ namespace MediumWeightVisualsLib
 							// reconnect through Init.
 							if (helperCount == 1)
 							{
-								System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -511,7 +511,7 @@ namespace MediumWeightVisualsLib
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		public void add_ResourceCreated(IResourceProvider_ResourceCreatedEventHandler _param1)
+		public void add_ResourceCreated(IResourceProvider_ResourceCreatedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -524,7 +524,7 @@ namespace MediumWeightVisualsLib
 				int cookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out cookie);
 				sinkHelper.m_dwCookie = cookie;
-				sinkHelper.m_ResourceCreatedDelegate = _param1;
+				sinkHelper.m_ResourceCreatedDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -532,7 +532,7 @@ namespace MediumWeightVisualsLib
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		public void remove_ResourceCreated(IResourceProvider_ResourceCreatedEventHandler _param1)
+		public void remove_ResourceCreated(IResourceProvider_ResourceCreatedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -544,13 +544,13 @@ namespace MediumWeightVisualsLib
 					for (i = 0; i < helperCount; i++)
 					{
 						IResourceProvider_SinkHelper sinkHelper = (IResourceProvider_SinkHelper)m_aEventSinkHelpers[i];
-						if (sinkHelper.m_ResourceCreatedDelegate != null && sinkHelper.m_ResourceCreatedDelegate.Equals(_param1))
+						if (sinkHelper.m_ResourceCreatedDelegate != null && sinkHelper.m_ResourceCreatedDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (helperCount == 1)
 							{
-								System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -564,7 +564,7 @@ namespace MediumWeightVisualsLib
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		public void add_ResourceChanged(IResourceProvider_ResourceChangedEventHandler _param1)
+		public void add_ResourceChanged(IResourceProvider_ResourceChangedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -577,7 +577,7 @@ namespace MediumWeightVisualsLib
 				int cookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out cookie);
 				sinkHelper.m_dwCookie = cookie;
-				sinkHelper.m_ResourceChangedDelegate = _param1;
+				sinkHelper.m_ResourceChangedDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -585,7 +585,7 @@ namespace MediumWeightVisualsLib
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		public void remove_ResourceChanged(IResourceProvider_ResourceChangedEventHandler _param1)
+		public void remove_ResourceChanged(IResourceProvider_ResourceChangedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -597,13 +597,13 @@ namespace MediumWeightVisualsLib
 					for (i = 0; i < helperCount; i++)
 					{
 						IResourceProvider_SinkHelper sinkHelper = (IResourceProvider_SinkHelper)m_aEventSinkHelpers[i];
-						if (sinkHelper.m_ResourceChangedDelegate != null && sinkHelper.m_ResourceChangedDelegate.Equals(_param1))
+						if (sinkHelper.m_ResourceChangedDelegate != null && sinkHelper.m_ResourceChangedDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (helperCount == 1)
 							{
-								System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -617,7 +617,7 @@ namespace MediumWeightVisualsLib
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		public void add_ResourceSelectionChanged(IResourceProvider_ResourceSelectionChangedEventHandler _param1)
+		public void add_ResourceSelectionChanged(IResourceProvider_ResourceSelectionChangedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -630,7 +630,7 @@ namespace MediumWeightVisualsLib
 				int cookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out cookie);
 				sinkHelper.m_dwCookie = cookie;
-				sinkHelper.m_ResourceSelectionChangedDelegate = _param1;
+				sinkHelper.m_ResourceSelectionChangedDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -638,7 +638,7 @@ namespace MediumWeightVisualsLib
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		public void remove_ResourceSelectionChanged(IResourceProvider_ResourceSelectionChangedEventHandler _param1)
+		public void remove_ResourceSelectionChanged(IResourceProvider_ResourceSelectionChangedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -650,13 +650,13 @@ namespace MediumWeightVisualsLib
 					for (i = 0; i < helperCount; i++)
 					{
 						IResourceProvider_SinkHelper sinkHelper = (IResourceProvider_SinkHelper)m_aEventSinkHelpers[i];
-						if (sinkHelper.m_ResourceSelectionChangedDelegate != null && sinkHelper.m_ResourceSelectionChangedDelegate.Equals(_param1))
+						if (sinkHelper.m_ResourceSelectionChangedDelegate != null && sinkHelper.m_ResourceSelectionChangedDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (helperCount == 1)
 							{
-								System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -675,7 +675,7 @@ namespace MediumWeightVisualsLib
 		{
 			// A weak reference avoids keeping the container alive. A container without connection
 			// points fails the cast here.
-			m_wkConnectionPointContainer = new System.WeakReference((object)(System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container, false);
+			m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container, false);
 		}
 		public void Dispose()
 		{
@@ -697,7 +697,7 @@ namespace MediumWeightVisualsLib
 						}
 						m_aEventSinkHelpers = null;
 					}
-					System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 					m_ConnectionPoint = null;
 				}
 			}
@@ -719,33 +719,33 @@ namespace MediumWeightVisualsLib
 		/// The bool is marshaled as a 4-byte Win32 BOOL. Being ref, the handler's final value is
 		/// returned to the native caller.
 		/// </summary>
-		public void AddLanguage(int _p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Bool)] ref bool _p1)
+		public void AddLanguage(int Language, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Bool)] ref bool Cancel)
 		{
 			if (m_AddLanguageDelegate == null)
 			{
 				return;
 			}
-			m_AddLanguageDelegate((int)_p0, ref  _p1);
+			m_AddLanguageDelegate(Language, ref  Cancel);
 		}
-		public void LanguageChanged(int _p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Bool)] bool _p1)
+		public void LanguageChanged(int Language, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Bool)] bool Enabled)
 		{
 			if (m_LanguageChangedDelegate == null)
 			{
 				return;
 			}
-			m_LanguageChangedDelegate((int)_p0, (bool)_p1);
+			m_LanguageChangedDelegate(Language, Enabled);
 		}
 		/// <summary>
-		/// _p1 is in-only and _p2 is ref, so only a change the handler makes to _p2 reaches the
+		/// Enabled is in-only and Cancel is ref, so only a change the handler makes to Cancel reaches the
 		/// native caller.
 		/// </summary>
-		public void LanguageChanging(int _p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Bool)] bool _p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Bool)] ref bool _p2)
+		public void LanguageChanging(int Language, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Bool)] bool Enabled, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Bool)] ref bool Cancel)
 		{
 			if (m_LanguageChangingDelegate == null)
 			{
 				return;
 			}
-			m_LanguageChangingDelegate((int)_p0, (bool)_p1, ref  _p2);
+			m_LanguageChangingDelegate(Language, Enabled, ref  Cancel);
 		}
 
 		/// <summary>
@@ -767,15 +767,15 @@ namespace MediumWeightVisualsLib
 		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint RetVal = null;
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
 			// Id of the language event interface whose connection point is wanted. It must match
 			// the container's.
-			System.Guid g = new System.Guid(new byte [] {(byte)180, (byte)229, (byte)77, (byte)79, (byte)111, (byte)1, (byte)226, (byte)75, (byte)161, (byte)73, (byte)99, (byte)134, (byte)46, (byte)94, (byte)42, (byte)245});
-			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref g, out RetVal);
-			m_ConnectionPoint = RetVal;
+			System.Guid riid = new System.Guid(new byte [] {180, 229, 77, 79, 111, 1, 226, 75, 161, 73, 99, 134, 46, 94, 42, 245});
+			((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref riid, out connectionPoint);
+			m_ConnectionPoint = connectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
-		public void add_AddLanguage(_ILanguageViewEvents_AddLanguageEventHandler _param1)
+		public void add_AddLanguage(_ILanguageViewEvents_AddLanguageEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -789,7 +789,7 @@ namespace MediumWeightVisualsLib
 				// Each language handler gets its own connection and cookie.
 				m_ConnectionPoint.Advise(sinkHelper, out cookie);
 				sinkHelper.m_dwCookie = cookie;
-				sinkHelper.m_AddLanguageDelegate = _param1;
+				sinkHelper.m_AddLanguageDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -797,7 +797,7 @@ namespace MediumWeightVisualsLib
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		public void remove_AddLanguage(_ILanguageViewEvents_AddLanguageEventHandler _param1)
+		public void remove_AddLanguage(_ILanguageViewEvents_AddLanguageEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -811,7 +811,7 @@ namespace MediumWeightVisualsLib
 						_ILanguageViewEvents_SinkHelper sinkHelper = (_ILanguageViewEvents_SinkHelper)m_aEventSinkHelpers[i];
 						// Delegate equality decides the match. Only the first matching helper is
 						// removed.
-						if (sinkHelper.m_AddLanguageDelegate != null && sinkHelper.m_AddLanguageDelegate.Equals(_param1))
+						if (sinkHelper.m_AddLanguageDelegate != null && sinkHelper.m_AddLanguageDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -819,7 +819,7 @@ namespace MediumWeightVisualsLib
 							// connection point is released and Init will run on the next add.
 							if (helperCount == 1)
 							{
-								System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -833,7 +833,7 @@ namespace MediumWeightVisualsLib
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		public void add_LanguageChanged(_ILanguageViewEvents_LanguageChangedEventHandler _param1)
+		public void add_LanguageChanged(_ILanguageViewEvents_LanguageChangedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -846,7 +846,7 @@ namespace MediumWeightVisualsLib
 				int cookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out cookie);
 				sinkHelper.m_dwCookie = cookie;
-				sinkHelper.m_LanguageChangedDelegate = _param1;
+				sinkHelper.m_LanguageChangedDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -854,7 +854,7 @@ namespace MediumWeightVisualsLib
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		public void remove_LanguageChanged(_ILanguageViewEvents_LanguageChangedEventHandler _param1)
+		public void remove_LanguageChanged(_ILanguageViewEvents_LanguageChangedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -866,13 +866,13 @@ namespace MediumWeightVisualsLib
 					for (i = 0; i < helperCount; i++)
 					{
 						_ILanguageViewEvents_SinkHelper sinkHelper = (_ILanguageViewEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if (sinkHelper.m_LanguageChangedDelegate != null && sinkHelper.m_LanguageChangedDelegate.Equals(_param1))
+						if (sinkHelper.m_LanguageChangedDelegate != null && sinkHelper.m_LanguageChangedDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (helperCount == 1)
 							{
-								System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -886,7 +886,7 @@ namespace MediumWeightVisualsLib
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		public void add_LanguageChanging(_ILanguageViewEvents_LanguageChangingEventHandler _param1)
+		public void add_LanguageChanging(_ILanguageViewEvents_LanguageChangingEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -899,7 +899,7 @@ namespace MediumWeightVisualsLib
 				int cookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out cookie);
 				sinkHelper.m_dwCookie = cookie;
-				sinkHelper.m_LanguageChangingDelegate = _param1;
+				sinkHelper.m_LanguageChangingDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -907,7 +907,7 @@ namespace MediumWeightVisualsLib
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		public void remove_LanguageChanging(_ILanguageViewEvents_LanguageChangingEventHandler _param1)
+		public void remove_LanguageChanging(_ILanguageViewEvents_LanguageChangingEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -919,13 +919,13 @@ namespace MediumWeightVisualsLib
 					for (i = 0; i < helperCount; i++)
 					{
 						_ILanguageViewEvents_SinkHelper sinkHelper = (_ILanguageViewEvents_SinkHelper)m_aEventSinkHelpers[i];
-						if (sinkHelper.m_LanguageChangingDelegate != null && sinkHelper.m_LanguageChangingDelegate.Equals(_param1))
+						if (sinkHelper.m_LanguageChangingDelegate != null && sinkHelper.m_LanguageChangingDelegate.Equals(handler))
 						{
 							m_aEventSinkHelpers.RemoveAt(i);
 							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 							if (helperCount == 1)
 							{
-								System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+								System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 								m_ConnectionPoint = null;
 								m_aEventSinkHelpers = null;
 							}
@@ -943,7 +943,7 @@ namespace MediumWeightVisualsLib
 		public _ILanguageViewEvents_EventProvider(object container)
 		{
 			// Only a weak reference is held, so the container's lifetime is not extended here.
-			m_wkConnectionPointContainer = new System.WeakReference((object)(System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container, false);
+			m_wkConnectionPointContainer = new System.WeakReference((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container, false);
 		}
 		public void Dispose()
 		{
@@ -965,7 +965,7 @@ namespace MediumWeightVisualsLib
 						}
 						m_aEventSinkHelpers = null;
 					}
-					System.Runtime.InteropServices.Marshal.ReleaseComObject((object)m_ConnectionPoint);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
 					m_ConnectionPoint = null;
 				}
 			}
@@ -986,32 +986,32 @@ namespace MediumWeightVisualsLib
 		/// <summary>
 		/// The ref BOOL lets the handler's value flow back to the native caller.
 		/// </summary>
-		public void AddLanguage(int _p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Bool)] ref bool _p1)
+		public void AddLanguage(int Language, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Bool)] ref bool Cancel)
 		{
 			if (m_AddLanguageDelegate == null)
 			{
 				return;
 			}
-			m_AddLanguageDelegate(_p0, ref  _p1);
+			m_AddLanguageDelegate(Language, ref  Cancel);
 		}
-		public void LanguageChanged(int _p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Bool)] bool _p1)
+		public void LanguageChanged(int Language, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Bool)] bool Enabled)
 		{
 			if (m_LanguageChangedDelegate == null)
 			{
 				return;
 			}
-			m_LanguageChangedDelegate((int)_p0, (bool)_p1);
+			m_LanguageChangedDelegate(Language, Enabled);
 		}
 		/// <summary>
-		/// Only _p2 is passed by reference, so only its value returns to the caller.
+		/// Only Cancel is passed by reference, so only its value returns to the caller.
 		/// </summary>
-		public void LanguageChanging(int _p0, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Bool)] bool _p1, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Bool)] ref bool _p2)
+		public void LanguageChanging(int Language, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Bool)] bool Enabled, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Bool)] ref bool Cancel)
 		{
 			if (m_LanguageChangingDelegate == null)
 			{
 				return;
 			}
-			m_LanguageChangingDelegate(_p0, (bool)_p1, ref  _p2);
+			m_LanguageChangingDelegate(Language, Enabled, ref  Cancel);
 		}
 
 		/// <summary>

@@ -14,21 +14,21 @@ namespace MediumWeightVisualsLib {
         public _IWFInfoViewEvents_SetSeverityEventHandler m_SetSeverityDelegate;
         public _IWFInfoViewEvents_DisplayStringEventHandler m_DisplayStringDelegate;
         public int m_dwCookie;
-        public void SetSeverity(WFINFOVIEWSEVERITY param0) {
+        public void SetSeverity(WFINFOVIEWSEVERITY Severity) {
             // The component calls every method of the interface on every advised sink, but each
             // provider add fills in only one delegate per sink. This null check drops calls for
             // events the sink was not created for.
             if ((m_SetSeverityDelegate != null)) {
-                m_SetSeverityDelegate(param0);
+                m_SetSeverityDelegate(Severity);
             }
         }
         /// <summary>
-        /// param1 is passed by reference. Whatever string the handler leaves in it goes back to the
+        /// Text is passed by reference. Whatever string the handler leaves in it goes back to the
         /// caller. With no handler attached it returns unchanged.
         /// </summary>
-        public void DisplayString(int param0, ref String param1) {
+        public void DisplayString(int Code, ref String Text) {
             if ((m_DisplayStringDelegate != null)) {
-                m_DisplayStringDelegate(param0, ref param1);
+                m_DisplayStringDelegate(Code, ref Text);
             }
         }
         internal _IWFInfoViewEvents_SinkHelper() {
@@ -48,17 +48,17 @@ namespace MediumWeightVisualsLib {
         public IWFInfoViewEvents_SetSeverityEventHandler m_SetSeverityDelegate;
         public IWFInfoViewEvents_DisplayStringEventHandler m_DisplayStringDelegate;
         public int m_dwCookie;
-        public void SetSeverity(WFINFOVIEWSEVERITY param0) {
+        public void SetSeverity(WFINFOVIEWSEVERITY Severity) {
             if ((m_SetSeverityDelegate != null)) {
-                m_SetSeverityDelegate(param0);
+                m_SetSeverityDelegate(Severity);
             }
         }
         /// <summary>
-        /// The string the handler leaves in param1 is what goes back to the caller.
+        /// The string the handler leaves in Text is what goes back to the caller.
         /// </summary>
-        public void DisplayString(int param0, ref String param1) {
+        public void DisplayString(int Code, ref String Text) {
             if ((m_DisplayStringDelegate != null)) {
-                m_DisplayStringDelegate(param0, ref param1);
+                m_DisplayStringDelegate(Code, ref Text);
             }
         }
         internal IWFInfoViewEvents_SinkHelper() {
@@ -84,11 +84,11 @@ namespace MediumWeightVisualsLib {
             // later Advise fails. The container must still be alive here: once it has been
             // collected the weak reference yields null and the next line throws
             // NullReferenceException.
-            System.Guid g = new System.Guid(new byte[] { 227, 8, 81, 238, 145, 12, 23, 67, 151, 229, 206, 138, 193, 200, 209, 175 });
-            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref g, out cp);
+            System.Guid riid = new System.Guid(new byte[] { 227, 8, 81, 238, 145, 12, 23, 67, 151, 229, 206, 138, 193, 200, 209, 175 });
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref riid, out cp);
             // If FindConnectionPoint throws, neither field is set, so the next add tries Init
             // again.
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(cp));
+            m_ConnectionPoint = cp;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         public void add_SetSeverity(_IWFInfoViewEvents_SetSeverityEventHandler handler) {
@@ -246,9 +246,9 @@ namespace MediumWeightVisualsLib {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint cp = null;
             // The ID of the outgoing converter event interface. It must match the interface of the
             // sink type created in the add methods below.
-            System.Guid g = new System.Guid(new byte[] { 222, 213, 96, 23, 29, 150, 91, 67, 145, 236, 169, 237, 126, 255, 181, 65 });
-            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref g, out cp);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(cp));
+            System.Guid riid = new System.Guid(new byte[] { 222, 213, 96, 23, 29, 150, 91, 67, 145, 236, 169, 237, 126, 255, 181, 65 });
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref riid, out cp);
+            m_ConnectionPoint = cp;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         /// <summary>
@@ -505,9 +505,9 @@ namespace MediumWeightVisualsLib {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint cp = null;
             // The ID of this provider's outgoing interface. It must match IConvertersViewEvents,
             // which IConvertersViewEvents_SinkHelper implements.
-            System.Guid g = new System.Guid(new byte[] { 82, 41, 215, 205, 182, 94, 205, 65, 141, 70, 196, 9, 42, 130, 216, 128 });
-            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref g, out cp);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(cp));
+            System.Guid riid = new System.Guid(new byte[] { 82, 41, 215, 205, 182, 94, 205, 65, 141, 70, 196, 9, 42, 130, 216, 128 });
+            ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(m_wkConnectionPointContainer.Target)).FindConnectionPoint(ref riid, out cp);
+            m_ConnectionPoint = cp;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         public void add_AddConverter(IConvertersViewEvents_AddConverterEventHandler handler) {

@@ -248,23 +248,23 @@ namespace MediumWeightVisualsLib
         /// With no handler set the event is ignored. This is the normal case for sinks created for
         /// the other events.
         /// </summary>
-        public void AdviseSize(int cx, int cy)
+        public void AdviseSize(int Width, int Height)
         {
             if (this.m_AdviseSizeDelegate != null)
             {
-                this.m_AdviseSizeDelegate(cx, cy);
+                this.m_AdviseSizeDelegate(Width, Height);
             }
         }
 
         /// <summary>
-        /// Enable is passed by reference. Whatever value the handler leaves in it is returned to
+        /// Cancel is passed by reference. Whatever value the handler leaves in it is returned to
         /// the COM caller, and with no handler the caller's value comes back unchanged.
         /// </summary>
-        public void AddingCommand(WORKFLOWBARCOMMAND Command, ref bool Enable)
+        public void AddingCommand(WORKFLOWBARCOMMAND Command, ref bool Cancel)
         {
             if (this.m_AddingCommandDelegate != null)
             {
-                this.m_AddingCommandDelegate(Command, ref Enable);
+                this.m_AddingCommandDelegate(Command, ref Cancel);
             }
         }
 
@@ -277,14 +277,14 @@ namespace MediumWeightVisualsLib
         }
 
         /// <summary>
-        /// ShowForm and Cancel are passed by reference and flow back to the COM caller. Any change
+        /// SkipDefault and Cancel are passed by reference and flow back to the COM caller. Any change
         /// the handler makes to them is what the toolbar receives.
         /// </summary>
-        public void StartingWorkflow(object bfSite, WORKFLOWBARMODE mode, object spWorkflowDefinition, bool fClearLogs, ref bool ShowForm, ref bool Cancel)
+        public void StartingWorkflow(object WFHandler, WORKFLOWBARMODE Mode, object Type, bool Continued, ref bool SkipDefault, ref bool Cancel)
         {
             if (this.m_StartingWorkflowDelegate != null)
             {
-                this.m_StartingWorkflowDelegate(bfSite, mode, spWorkflowDefinition, fClearLogs, ref ShowForm, ref Cancel);
+                this.m_StartingWorkflowDelegate(WFHandler, Mode, Type, Continued, ref SkipDefault, ref Cancel);
             }
         }
     }
@@ -385,7 +385,7 @@ namespace MediumWeightVisualsLib
         }
 
         /// <summary>
-        /// Subscribes to AddingCommand, a handler that can change Enable for the command being
+        /// Subscribes to AddingCommand, a handler that can change Cancel for the command being
         /// added.
         /// </summary>
         public void add_AddingCommand(_IWorkflowBarEvents_AddingCommandEventHandler handler)
@@ -505,7 +505,7 @@ namespace MediumWeightVisualsLib
 
         /// <summary>
         /// Subscribes to StartingWorkflow. With several handlers, each sink is called separately by
-        /// the connection point, and each handler sees whatever ShowForm and Cancel values COM
+        /// the connection point, and each handler sees whatever SkipDefault and Cancel values COM
         /// passes to that sink.
         /// </summary>
         public void add_StartingWorkflow(_IWorkflowBarEvents_StartingWorkflowEventHandler handler)
@@ -628,22 +628,22 @@ namespace MediumWeightVisualsLib
             this.m_StartingWorkflowDelegate = null;
         }
 
-        public void AdviseSize(int cx, int cy)
+        public void AdviseSize(int Width, int Height)
         {
             if (this.m_AdviseSizeDelegate != null)
             {
-                this.m_AdviseSizeDelegate(cx, cy);
+                this.m_AdviseSizeDelegate(Width, Height);
             }
         }
 
         /// <summary>
-        /// Enable returns to the COM caller as the handler leaves it.
+        /// Cancel returns to the COM caller as the handler leaves it.
         /// </summary>
-        public void AddingCommand(WORKFLOWBARCOMMAND Command, ref bool Enable)
+        public void AddingCommand(WORKFLOWBARCOMMAND Command, ref bool Cancel)
         {
             if (this.m_AddingCommandDelegate != null)
             {
-                this.m_AddingCommandDelegate(Command, ref Enable);
+                this.m_AddingCommandDelegate(Command, ref Cancel);
             }
         }
 
@@ -656,14 +656,14 @@ namespace MediumWeightVisualsLib
         }
 
         /// <summary>
-        /// ShowForm and Cancel are returned to the COM caller, and both are left as received when
+        /// SkipDefault and Cancel are returned to the COM caller, and both are left as received when
         /// no handler is set.
         /// </summary>
-        public void StartingWorkflow(object bfSite, WORKFLOWBARMODE mode, object spWorkflowDefinition, bool fClearLogs, ref bool ShowForm, ref bool Cancel)
+        public void StartingWorkflow(object WFHandler, WORKFLOWBARMODE Mode, object Type, bool Continued, ref bool SkipDefault, ref bool Cancel)
         {
             if (this.m_StartingWorkflowDelegate != null)
             {
-                this.m_StartingWorkflowDelegate(bfSite, mode, spWorkflowDefinition, fClearLogs, ref ShowForm, ref Cancel);
+                this.m_StartingWorkflowDelegate(WFHandler, Mode, Type, Continued, ref SkipDefault, ref Cancel);
             }
         }
     }

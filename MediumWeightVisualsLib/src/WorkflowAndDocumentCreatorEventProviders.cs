@@ -23,12 +23,12 @@ private IConnectionPoint m_ConnectionPoint;
 /// m_ConnectionPoint to null.
 /// </summary>
 private void Init() {
-IConnectionPoint val = default(IConnectionPoint);
+IConnectionPoint ppCP = default(IConnectionPoint);
 // Interface ID of the outgoing event interface. FindConnectionPoint matches on these exact bytes,
 // so each provider carries its own value.
-Guid IID_IWorkflowCreator_Event = new Guid((byte[])new byte[16]{136, 10, 28, 19, 38, 150, 251, 78, 150, 130, 86, 68, 186, 90, 203, 233});
-((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref IID_IWorkflowCreator_Event, out val);
-this.m_ConnectionPoint = (IConnectionPoint)(object)val;
+Guid IID_IWorkflowCreator_Event = new Guid(new byte[16]{136, 10, 28, 19, 38, 150, 251, 78, 150, 130, 86, 68, 186, 90, 203, 233});
+((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref IID_IWorkflowCreator_Event, out ppCP);
+this.m_ConnectionPoint = ppCP;
 this.m_aEventSinkHelpers = new ArrayList();
 }
 
@@ -38,34 +38,34 @@ this.m_aEventSinkHelpers = new ArrayList();
 /// Each call makes its own sink and its own Advise. Adding the same delegate twice gives two
 /// connections and two callbacks per event.
 /// </summary>
-public void add_CreateWorkflow(IWorkflowCreator_CreateWorkflowEventHandler value) {
+public void add_CreateWorkflow(IWorkflowCreator_CreateWorkflowEventHandler handler) {
 // Add and remove lock the same object, so the list, the connection point and the null reset in
 // remove never change halfway under another caller. Events delivered through the sinks do not take
 // this lock.
-Monitor.Enter((object)this);
+Monitor.Enter(this);
 try {
 if (this.m_ConnectionPoint == null) {
 Init();
 }
-IWorkflowCreator_SinkHelper IWorkflowCreator_SinkHelper = new IWorkflowCreator_SinkHelper();
+IWorkflowCreator_SinkHelper sinkHelper = new IWorkflowCreator_SinkHelper();
 int pdwCookie = 0;
 // Advise comes before the delegate is stored, so an event arriving in between reaches a sink whose
 // delegate is still null and is ignored. If Advise throws, the sink is never listed and the
 // finally still releases the lock.
-this.m_ConnectionPoint.Advise((object)IWorkflowCreator_SinkHelper, out pdwCookie);
+this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 // The cookie is the only handle Unadvise accepts, so it is kept on the sink that received it.
-IWorkflowCreator_SinkHelper.m_dwCookie = pdwCookie;
-IWorkflowCreator_SinkHelper.m_CreateWorkflowDelegate = value;
-this.m_aEventSinkHelpers.Add((object)IWorkflowCreator_SinkHelper);
+sinkHelper.m_dwCookie = pdwCookie;
+sinkHelper.m_CreateWorkflowDelegate = handler;
+this.m_aEventSinkHelpers.Add(sinkHelper);
 }
 finally {
-Monitor.Exit((object)this);
+Monitor.Exit(this);
 }
 }
 
 
-public void remove_CreateWorkflow(IWorkflowCreator_CreateWorkflowEventHandler value) {
-Monitor.Enter((object)this);
+public void remove_CreateWorkflow(IWorkflowCreator_CreateWorkflowEventHandler handler) {
+Monitor.Enter(this);
 try {
 // Null when nothing was ever added or the last subscription was removed. The call then does
 // nothing.
@@ -74,17 +74,17 @@ int count = this.m_aEventSinkHelpers.Count;
 int index = 0;
 if (0 < count) {
 do {
-IWorkflowCreator_SinkHelper IWorkflowCreator_SinkHelper = (IWorkflowCreator_SinkHelper)this.m_aEventSinkHelpers[index];
+IWorkflowCreator_SinkHelper sinkHelper = (IWorkflowCreator_SinkHelper)this.m_aEventSinkHelpers[index];
 // Matching uses delegate equality, so a new delegate for the same method and target removes an
 // earlier subscription. Only the first match is removed, so a delegate added twice needs two
 // removes.
-if (IWorkflowCreator_SinkHelper.m_CreateWorkflowDelegate != null && IWorkflowCreator_SinkHelper.m_CreateWorkflowDelegate.Equals((object)value)) {
+if (sinkHelper.m_CreateWorkflowDelegate != null && sinkHelper.m_CreateWorkflowDelegate.Equals(handler)) {
 this.m_aEventSinkHelpers.RemoveAt(index);
-this.m_ConnectionPoint.Unadvise(IWorkflowCreator_SinkHelper.m_dwCookie);
+this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 // Count was read before RemoveAt, so 1 here means the list is now empty. With two sinks, the first
 // remove sees 2 and keeps the connection point; the second sees 1 and releases it.
 if (count <= 1) {
-Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+Marshal.ReleaseComObject(this.m_ConnectionPoint);
 this.m_ConnectionPoint = null;
 // Both fields go back to null so that the next add runs Init again and obtains a fresh connection
 // point.
@@ -99,7 +99,7 @@ index++;
 } 
 }
 finally {
-Monitor.Exit((object)this);
+Monitor.Exit(this);
 }
 }
 
@@ -114,18 +114,18 @@ this.m_wkConnectionPointContainer = new System.WeakReference((IConnectionPointCo
 public void Dispose() {
 // Finalize unadvises every sink and releases the connection point now.
 Finalize();
-GC.SuppressFinalize((object)this);
+GC.SuppressFinalize(this);
 }
 private void Finalize() {
 lock (this) {
 if (this.m_ConnectionPoint != null) {
 if (this.m_aEventSinkHelpers != null) {
-foreach (IWorkflowCreator_SinkHelper IWorkflowCreator_SinkHelper in this.m_aEventSinkHelpers) {
-this.m_ConnectionPoint.Unadvise(IWorkflowCreator_SinkHelper.m_dwCookie);
+foreach (IWorkflowCreator_SinkHelper sinkHelper in this.m_aEventSinkHelpers) {
+this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 }
 this.m_aEventSinkHelpers = null;
 }
-Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+Marshal.ReleaseComObject(this.m_ConnectionPoint);
 this.m_ConnectionPoint = null;
 }
 }
@@ -168,49 +168,49 @@ private IConnectionPoint m_ConnectionPoint;
 /// when the last sink is removed.
 /// </summary>
 private void Init() {
-IConnectionPoint val = default(IConnectionPoint);
-Guid IID__IWorkflowImporter_Event = new Guid((byte[])new byte[16]{82, 248, 8, 85, 17, 208, 216, 73, 170, 12, 191, 31, 54, 87, 109, 85});
-((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref IID__IWorkflowImporter_Event, out val);
-this.m_ConnectionPoint = (IConnectionPoint)(object)val;
+IConnectionPoint ppCP = default(IConnectionPoint);
+Guid IID__IWorkflowImporter_Event = new Guid(new byte[16]{82, 248, 8, 85, 17, 208, 216, 73, 170, 12, 191, 31, 54, 87, 109, 85});
+((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref IID__IWorkflowImporter_Event, out ppCP);
+this.m_ConnectionPoint = ppCP;
 this.m_aEventSinkHelpers = new ArrayList();
 }
 
 
 
-public void add_ImportWorkflow(_IWorkflowImporter_ImportWorkflowEventHandler value) {
-Monitor.Enter((object)this);
+public void add_ImportWorkflow(_IWorkflowImporter_ImportWorkflowEventHandler handler) {
+Monitor.Enter(this);
 try {
 if (this.m_ConnectionPoint == null) {
 Init();
 }
-_IWorkflowImporter_SinkHelper _IWorkflowImporter_SinkHelper = new _IWorkflowImporter_SinkHelper();
+_IWorkflowImporter_SinkHelper sinkHelper = new _IWorkflowImporter_SinkHelper();
 int pdwCookie = 0;
-this.m_ConnectionPoint.Advise((object)_IWorkflowImporter_SinkHelper, out pdwCookie);
-_IWorkflowImporter_SinkHelper.m_dwCookie = pdwCookie;
-_IWorkflowImporter_SinkHelper.m_ImportWorkflowDelegate = value;
-this.m_aEventSinkHelpers.Add((object)_IWorkflowImporter_SinkHelper);
+this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+sinkHelper.m_dwCookie = pdwCookie;
+sinkHelper.m_ImportWorkflowDelegate = handler;
+this.m_aEventSinkHelpers.Add(sinkHelper);
 }
 finally {
-Monitor.Exit((object)this);
+Monitor.Exit(this);
 }
 }
 
 
-public void remove_ImportWorkflow(_IWorkflowImporter_ImportWorkflowEventHandler value) {
-Monitor.Enter((object)this);
+public void remove_ImportWorkflow(_IWorkflowImporter_ImportWorkflowEventHandler handler) {
+Monitor.Enter(this);
 try {
 if (this.m_aEventSinkHelpers != null) {
 int count = this.m_aEventSinkHelpers.Count;
 int index = 0;
 if (0 < count) {
 do {
-_IWorkflowImporter_SinkHelper _IWorkflowImporter_SinkHelper = (_IWorkflowImporter_SinkHelper)this.m_aEventSinkHelpers[index];
-if (_IWorkflowImporter_SinkHelper.m_ImportWorkflowDelegate != null && _IWorkflowImporter_SinkHelper.m_ImportWorkflowDelegate.Equals((object)value)) {
+_IWorkflowImporter_SinkHelper sinkHelper = (_IWorkflowImporter_SinkHelper)this.m_aEventSinkHelpers[index];
+if (sinkHelper.m_ImportWorkflowDelegate != null && sinkHelper.m_ImportWorkflowDelegate.Equals(handler)) {
 this.m_aEventSinkHelpers.RemoveAt(index);
-this.m_ConnectionPoint.Unadvise(_IWorkflowImporter_SinkHelper.m_dwCookie);
+this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 // Count holds the size before RemoveAt, so 1 means this was the last sink.
 if (count <= 1) {
-Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+Marshal.ReleaseComObject(this.m_ConnectionPoint);
 this.m_ConnectionPoint = null;
 this.m_aEventSinkHelpers = null;
 } 
@@ -222,7 +222,7 @@ index++;
 } 
 }
 finally {
-Monitor.Exit((object)this);
+Monitor.Exit(this);
 }
 }
 
@@ -232,18 +232,18 @@ this.m_wkConnectionPointContainer = new System.WeakReference((IConnectionPointCo
 }
 public void Dispose() {
 Finalize();
-GC.SuppressFinalize((object)this);
+GC.SuppressFinalize(this);
 }
 private void Finalize() {
 lock (this) {
 if (this.m_ConnectionPoint != null) {
 if (this.m_aEventSinkHelpers != null) {
-foreach (_IWorkflowImporter_SinkHelper _IWorkflowImporter_SinkHelper in this.m_aEventSinkHelpers) {
-this.m_ConnectionPoint.Unadvise(_IWorkflowImporter_SinkHelper.m_dwCookie);
+foreach (_IWorkflowImporter_SinkHelper sinkHelper in this.m_aEventSinkHelpers) {
+this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 }
 this.m_aEventSinkHelpers = null;
 }
-Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+Marshal.ReleaseComObject(this.m_ConnectionPoint);
 this.m_ConnectionPoint = null;
 }
 }
@@ -276,49 +276,49 @@ private IConnectionPoint m_ConnectionPoint;
 /// the underscore-prefixed importer's.
 /// </summary>
 private void Init() {
-IConnectionPoint val = default(IConnectionPoint);
-Guid IID_IWorkflowImporter_Event = new Guid((byte[])new byte[16]{46, 37, 240, 119, 118, 151, 15, 68, 145, 77, 155, 144, 22, 102, 252, 107});
-((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref IID_IWorkflowImporter_Event, out val);
-this.m_ConnectionPoint = (IConnectionPoint)(object)val;
+IConnectionPoint ppCP = default(IConnectionPoint);
+Guid IID_IWorkflowImporter_Event = new Guid(new byte[16]{46, 37, 240, 119, 118, 151, 15, 68, 145, 77, 155, 144, 22, 102, 252, 107});
+((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref IID_IWorkflowImporter_Event, out ppCP);
+this.m_ConnectionPoint = ppCP;
 this.m_aEventSinkHelpers = new ArrayList();
 }
 
 
 
-public void add_ImportWorkflow(IWorkflowImporter_ImportWorkflowEventHandler value) {
-Monitor.Enter((object)this);
+public void add_ImportWorkflow(IWorkflowImporter_ImportWorkflowEventHandler handler) {
+Monitor.Enter(this);
 try {
 if (this.m_ConnectionPoint == null) {
 Init();
 }
-IWorkflowImporter_SinkHelper IWorkflowImporter_SinkHelper = new IWorkflowImporter_SinkHelper();
+IWorkflowImporter_SinkHelper sinkHelper = new IWorkflowImporter_SinkHelper();
 int pdwCookie = 0;
-this.m_ConnectionPoint.Advise((object)IWorkflowImporter_SinkHelper, out pdwCookie);
-IWorkflowImporter_SinkHelper.m_dwCookie = pdwCookie;
-IWorkflowImporter_SinkHelper.m_ImportWorkflowDelegate = value;
-this.m_aEventSinkHelpers.Add((object)IWorkflowImporter_SinkHelper);
+this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+sinkHelper.m_dwCookie = pdwCookie;
+sinkHelper.m_ImportWorkflowDelegate = handler;
+this.m_aEventSinkHelpers.Add(sinkHelper);
 }
 finally {
-Monitor.Exit((object)this);
+Monitor.Exit(this);
 }
 }
 
 
-public void remove_ImportWorkflow(IWorkflowImporter_ImportWorkflowEventHandler value) {
-Monitor.Enter((object)this);
+public void remove_ImportWorkflow(IWorkflowImporter_ImportWorkflowEventHandler handler) {
+Monitor.Enter(this);
 try {
 if (this.m_aEventSinkHelpers != null) {
 int count = this.m_aEventSinkHelpers.Count;
 int index = 0;
 if (0 < count) {
 do {
-IWorkflowImporter_SinkHelper IWorkflowImporter_SinkHelper = (IWorkflowImporter_SinkHelper)this.m_aEventSinkHelpers[index];
-if (IWorkflowImporter_SinkHelper.m_ImportWorkflowDelegate != null && IWorkflowImporter_SinkHelper.m_ImportWorkflowDelegate.Equals((object)value)) {
+IWorkflowImporter_SinkHelper sinkHelper = (IWorkflowImporter_SinkHelper)this.m_aEventSinkHelpers[index];
+if (sinkHelper.m_ImportWorkflowDelegate != null && sinkHelper.m_ImportWorkflowDelegate.Equals(handler)) {
 this.m_aEventSinkHelpers.RemoveAt(index);
-this.m_ConnectionPoint.Unadvise(IWorkflowImporter_SinkHelper.m_dwCookie);
+this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 // Count holds the size before RemoveAt, so 1 means this was the last sink.
 if (count <= 1) {
-Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+Marshal.ReleaseComObject(this.m_ConnectionPoint);
 this.m_ConnectionPoint = null;
 this.m_aEventSinkHelpers = null;
 } 
@@ -330,7 +330,7 @@ index++;
 } 
 }
 finally {
-Monitor.Exit((object)this);
+Monitor.Exit(this);
 }
 }
 
@@ -340,18 +340,18 @@ this.m_wkConnectionPointContainer = new System.WeakReference((IConnectionPointCo
 }
 public void Dispose() {
 Finalize();
-GC.SuppressFinalize((object)this);
+GC.SuppressFinalize(this);
 }
 private void Finalize() {
 lock (this) {
 if (this.m_ConnectionPoint != null) {
 if (this.m_aEventSinkHelpers != null) {
-foreach (IWorkflowImporter_SinkHelper IWorkflowImporter_SinkHelper in this.m_aEventSinkHelpers) {
-this.m_ConnectionPoint.Unadvise(IWorkflowImporter_SinkHelper.m_dwCookie);
+foreach (IWorkflowImporter_SinkHelper sinkHelper in this.m_aEventSinkHelpers) {
+this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 }
 this.m_aEventSinkHelpers = null;
 }
-Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+Marshal.ReleaseComObject(this.m_ConnectionPoint);
 this.m_ConnectionPoint = null;
 }
 }
@@ -368,9 +368,9 @@ public int m_dwCookie;
 /// <summary>
 /// Arguments reach the handler unchanged. A null delegate drops them.
 /// </summary>
-public void ModifyWorkflow(int nItem, bool fReload) {
+public void ModifyWorkflow(int StepIndex, bool ReadOnly) {
 if (m_ModifyWorkflowDelegate != null)
-m_ModifyWorkflowDelegate(nItem, fReload);
+m_ModifyWorkflowDelegate(StepIndex, ReadOnly);
 }
 internal _IWorkflowModifier_SinkHelper() {
 this.m_dwCookie = 0;
@@ -386,49 +386,49 @@ private IConnectionPoint m_ConnectionPoint;
 /// Same subscription rules as IWorkflowCreator_EventProvider, with its own interface ID.
 /// </summary>
 private void Init() {
-IConnectionPoint val = default(IConnectionPoint);
-Guid IID__IWorkflowModifier_Event = new Guid((byte[])new byte[16]{22, 10, 9, 145, 42, 194, 179, 79, 179, 219, 216, 21, 143, 61, 68, 11});
-((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref IID__IWorkflowModifier_Event, out val);
-this.m_ConnectionPoint = (IConnectionPoint)(object)val;
+IConnectionPoint ppCP = default(IConnectionPoint);
+Guid IID__IWorkflowModifier_Event = new Guid(new byte[16]{22, 10, 9, 145, 42, 194, 179, 79, 179, 219, 216, 21, 143, 61, 68, 11});
+((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref IID__IWorkflowModifier_Event, out ppCP);
+this.m_ConnectionPoint = ppCP;
 this.m_aEventSinkHelpers = new ArrayList();
 }
 
 
 
-public void add_ModifyWorkflow(_IWorkflowModifier_ModifyWorkflowEventHandler value) {
-Monitor.Enter((object)this);
+public void add_ModifyWorkflow(_IWorkflowModifier_ModifyWorkflowEventHandler handler) {
+Monitor.Enter(this);
 try {
 if (this.m_ConnectionPoint == null) {
 Init();
 }
-_IWorkflowModifier_SinkHelper _IWorkflowModifier_SinkHelper = new _IWorkflowModifier_SinkHelper();
+_IWorkflowModifier_SinkHelper sinkHelper = new _IWorkflowModifier_SinkHelper();
 int pdwCookie = 0;
-this.m_ConnectionPoint.Advise((object)_IWorkflowModifier_SinkHelper, out pdwCookie);
-_IWorkflowModifier_SinkHelper.m_dwCookie = pdwCookie;
-_IWorkflowModifier_SinkHelper.m_ModifyWorkflowDelegate = value;
-this.m_aEventSinkHelpers.Add((object)_IWorkflowModifier_SinkHelper);
+this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+sinkHelper.m_dwCookie = pdwCookie;
+sinkHelper.m_ModifyWorkflowDelegate = handler;
+this.m_aEventSinkHelpers.Add(sinkHelper);
 }
 finally {
-Monitor.Exit((object)this);
+Monitor.Exit(this);
 }
 }
 
 
-public void remove_ModifyWorkflow(_IWorkflowModifier_ModifyWorkflowEventHandler value) {
-Monitor.Enter((object)this);
+public void remove_ModifyWorkflow(_IWorkflowModifier_ModifyWorkflowEventHandler handler) {
+Monitor.Enter(this);
 try {
 if (this.m_aEventSinkHelpers != null) {
 int count = this.m_aEventSinkHelpers.Count;
 int index = 0;
 if (0 < count) {
 do {
-_IWorkflowModifier_SinkHelper _IWorkflowModifier_SinkHelper = (_IWorkflowModifier_SinkHelper)this.m_aEventSinkHelpers[index];
-if (_IWorkflowModifier_SinkHelper.m_ModifyWorkflowDelegate != null && _IWorkflowModifier_SinkHelper.m_ModifyWorkflowDelegate.Equals((object)value)) {
+_IWorkflowModifier_SinkHelper sinkHelper = (_IWorkflowModifier_SinkHelper)this.m_aEventSinkHelpers[index];
+if (sinkHelper.m_ModifyWorkflowDelegate != null && sinkHelper.m_ModifyWorkflowDelegate.Equals(handler)) {
 this.m_aEventSinkHelpers.RemoveAt(index);
-this.m_ConnectionPoint.Unadvise(_IWorkflowModifier_SinkHelper.m_dwCookie);
+this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 // Count holds the size before RemoveAt, so 1 means this was the last sink.
 if (count <= 1) {
-Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+Marshal.ReleaseComObject(this.m_ConnectionPoint);
 this.m_ConnectionPoint = null;
 this.m_aEventSinkHelpers = null;
 } 
@@ -440,7 +440,7 @@ index++;
 } 
 }
 finally {
-Monitor.Exit((object)this);
+Monitor.Exit(this);
 }
 }
 
@@ -450,18 +450,18 @@ this.m_wkConnectionPointContainer = new System.WeakReference((IConnectionPointCo
 }
 public void Dispose() {
 Finalize();
-GC.SuppressFinalize((object)this);
+GC.SuppressFinalize(this);
 }
 private void Finalize() {
 lock (this) {
 if (this.m_ConnectionPoint != null) {
 if (this.m_aEventSinkHelpers != null) {
-foreach (_IWorkflowModifier_SinkHelper _IWorkflowModifier_SinkHelper in this.m_aEventSinkHelpers) {
-this.m_ConnectionPoint.Unadvise(_IWorkflowModifier_SinkHelper.m_dwCookie);
+foreach (_IWorkflowModifier_SinkHelper sinkHelper in this.m_aEventSinkHelpers) {
+this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 }
 this.m_aEventSinkHelpers = null;
 }
-Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+Marshal.ReleaseComObject(this.m_ConnectionPoint);
 this.m_ConnectionPoint = null;
 }
 }
@@ -475,9 +475,9 @@ public sealed class IWorkflowModifier_SinkHelper : IWorkflowModifier {
 public IWorkflowModifier_ModifyWorkflowEventHandler m_ModifyWorkflowDelegate;
 public int m_dwCookie;
 
-public void ModifyWorkflow(int nItem, bool fReload) {
+public void ModifyWorkflow(int StepIndex, bool ReadOnly) {
 if (m_ModifyWorkflowDelegate != null)
-m_ModifyWorkflowDelegate(nItem, fReload);
+m_ModifyWorkflowDelegate(StepIndex, ReadOnly);
 }
 internal IWorkflowModifier_SinkHelper() {
 this.m_dwCookie = 0;
@@ -493,49 +493,49 @@ private IConnectionPoint m_ConnectionPoint;
 /// Same subscription rules as IWorkflowCreator_EventProvider, with its own interface ID.
 /// </summary>
 private void Init() {
-IConnectionPoint val = default(IConnectionPoint);
-Guid IID_IWorkflowModifier_Event = new Guid((byte[])new byte[16]{23, 14, 138, 152, 37, 175, 152, 65, 179, 168, 251, 250, 198, 188, 172, 181});
-((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref IID_IWorkflowModifier_Event, out val);
-this.m_ConnectionPoint = (IConnectionPoint)(object)val;
+IConnectionPoint ppCP = default(IConnectionPoint);
+Guid IID_IWorkflowModifier_Event = new Guid(new byte[16]{23, 14, 138, 152, 37, 175, 152, 65, 179, 168, 251, 250, 198, 188, 172, 181});
+((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref IID_IWorkflowModifier_Event, out ppCP);
+this.m_ConnectionPoint = ppCP;
 this.m_aEventSinkHelpers = new ArrayList();
 }
 
 
 
-public void add_ModifyWorkflow(IWorkflowModifier_ModifyWorkflowEventHandler value) {
-Monitor.Enter((object)this);
+public void add_ModifyWorkflow(IWorkflowModifier_ModifyWorkflowEventHandler handler) {
+Monitor.Enter(this);
 try {
 if (this.m_ConnectionPoint == null) {
 Init();
 }
-IWorkflowModifier_SinkHelper IWorkflowModifier_SinkHelper = new IWorkflowModifier_SinkHelper();
+IWorkflowModifier_SinkHelper sinkHelper = new IWorkflowModifier_SinkHelper();
 int pdwCookie = 0;
-this.m_ConnectionPoint.Advise((object)IWorkflowModifier_SinkHelper, out pdwCookie);
-IWorkflowModifier_SinkHelper.m_dwCookie = pdwCookie;
-IWorkflowModifier_SinkHelper.m_ModifyWorkflowDelegate = value;
-this.m_aEventSinkHelpers.Add((object)IWorkflowModifier_SinkHelper);
+this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+sinkHelper.m_dwCookie = pdwCookie;
+sinkHelper.m_ModifyWorkflowDelegate = handler;
+this.m_aEventSinkHelpers.Add(sinkHelper);
 }
 finally {
-Monitor.Exit((object)this);
+Monitor.Exit(this);
 }
 }
 
 
-public void remove_ModifyWorkflow(IWorkflowModifier_ModifyWorkflowEventHandler value) {
-Monitor.Enter((object)this);
+public void remove_ModifyWorkflow(IWorkflowModifier_ModifyWorkflowEventHandler handler) {
+Monitor.Enter(this);
 try {
 if (this.m_aEventSinkHelpers != null) {
 int count = this.m_aEventSinkHelpers.Count;
 int index = 0;
 if (0 < count) {
 do {
-IWorkflowModifier_SinkHelper IWorkflowModifier_SinkHelper = (IWorkflowModifier_SinkHelper)this.m_aEventSinkHelpers[index];
-if (IWorkflowModifier_SinkHelper.m_ModifyWorkflowDelegate != null && IWorkflowModifier_SinkHelper.m_ModifyWorkflowDelegate.Equals((object)value)) {
+IWorkflowModifier_SinkHelper sinkHelper = (IWorkflowModifier_SinkHelper)this.m_aEventSinkHelpers[index];
+if (sinkHelper.m_ModifyWorkflowDelegate != null && sinkHelper.m_ModifyWorkflowDelegate.Equals(handler)) {
 this.m_aEventSinkHelpers.RemoveAt(index);
-this.m_ConnectionPoint.Unadvise(IWorkflowModifier_SinkHelper.m_dwCookie);
+this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 // Count holds the size before RemoveAt, so 1 means this was the last sink.
 if (count <= 1) {
-Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+Marshal.ReleaseComObject(this.m_ConnectionPoint);
 this.m_ConnectionPoint = null;
 this.m_aEventSinkHelpers = null;
 } 
@@ -547,7 +547,7 @@ index++;
 } 
 }
 finally {
-Monitor.Exit((object)this);
+Monitor.Exit(this);
 }
 }
 
@@ -557,18 +557,18 @@ this.m_wkConnectionPointContainer = new System.WeakReference((IConnectionPointCo
 }
 public void Dispose() {
 Finalize();
-GC.SuppressFinalize((object)this);
+GC.SuppressFinalize(this);
 }
 private void Finalize() {
 lock (this) {
 if (this.m_ConnectionPoint != null) {
 if (this.m_aEventSinkHelpers != null) {
-foreach (IWorkflowModifier_SinkHelper IWorkflowModifier_SinkHelper in this.m_aEventSinkHelpers) {
-this.m_ConnectionPoint.Unadvise(IWorkflowModifier_SinkHelper.m_dwCookie);
+foreach (IWorkflowModifier_SinkHelper sinkHelper in this.m_aEventSinkHelpers) {
+this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 }
 this.m_aEventSinkHelpers = null;
 }
-Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+Marshal.ReleaseComObject(this.m_ConnectionPoint);
 this.m_ConnectionPoint = null;
 }
 }
@@ -601,49 +601,49 @@ private IConnectionPoint m_ConnectionPoint;
 /// Same subscription rules as IWorkflowCreator_EventProvider, with its own interface ID.
 /// </summary>
 private void Init() {
-IConnectionPoint val = default(IConnectionPoint);
-Guid IID__IDocumentCreator_Event = new Guid((byte[])new byte[16]{193, 177, 27, 6, 169, 74, 187, 72, 189, 52, 213, 224, 10, 87, 18, 128});
-((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref IID__IDocumentCreator_Event, out val);
-this.m_ConnectionPoint = (IConnectionPoint)(object)val;
+IConnectionPoint ppCP = default(IConnectionPoint);
+Guid IID__IDocumentCreator_Event = new Guid(new byte[16]{193, 177, 27, 6, 169, 74, 187, 72, 189, 52, 213, 224, 10, 87, 18, 128});
+((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref IID__IDocumentCreator_Event, out ppCP);
+this.m_ConnectionPoint = ppCP;
 this.m_aEventSinkHelpers = new ArrayList();
 }
 
 
 
-public void add_CreateDocument(_IDocumentCreator_CreateDocumentEventHandler value) {
-Monitor.Enter((object)this);
+public void add_CreateDocument(_IDocumentCreator_CreateDocumentEventHandler handler) {
+Monitor.Enter(this);
 try {
 if (this.m_ConnectionPoint == null) {
 Init();
 }
-_IDocumentCreator_SinkHelper _IDocumentCreator_SinkHelper = new _IDocumentCreator_SinkHelper();
+_IDocumentCreator_SinkHelper sinkHelper = new _IDocumentCreator_SinkHelper();
 int pdwCookie = 0;
-this.m_ConnectionPoint.Advise((object)_IDocumentCreator_SinkHelper, out pdwCookie);
-_IDocumentCreator_SinkHelper.m_dwCookie = pdwCookie;
-_IDocumentCreator_SinkHelper.m_CreateDocumentDelegate = value;
-this.m_aEventSinkHelpers.Add((object)_IDocumentCreator_SinkHelper);
+this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+sinkHelper.m_dwCookie = pdwCookie;
+sinkHelper.m_CreateDocumentDelegate = handler;
+this.m_aEventSinkHelpers.Add(sinkHelper);
 }
 finally {
-Monitor.Exit((object)this);
+Monitor.Exit(this);
 }
 }
 
 
-public void remove_CreateDocument(_IDocumentCreator_CreateDocumentEventHandler value) {
-Monitor.Enter((object)this);
+public void remove_CreateDocument(_IDocumentCreator_CreateDocumentEventHandler handler) {
+Monitor.Enter(this);
 try {
 if (this.m_aEventSinkHelpers != null) {
 int count = this.m_aEventSinkHelpers.Count;
 int index = 0;
 if (0 < count) {
 do {
-_IDocumentCreator_SinkHelper _IDocumentCreator_SinkHelper = (_IDocumentCreator_SinkHelper)this.m_aEventSinkHelpers[index];
-if (_IDocumentCreator_SinkHelper.m_CreateDocumentDelegate != null && _IDocumentCreator_SinkHelper.m_CreateDocumentDelegate.Equals((object)value)) {
+_IDocumentCreator_SinkHelper sinkHelper = (_IDocumentCreator_SinkHelper)this.m_aEventSinkHelpers[index];
+if (sinkHelper.m_CreateDocumentDelegate != null && sinkHelper.m_CreateDocumentDelegate.Equals(handler)) {
 this.m_aEventSinkHelpers.RemoveAt(index);
-this.m_ConnectionPoint.Unadvise(_IDocumentCreator_SinkHelper.m_dwCookie);
+this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 // Count holds the size before RemoveAt, so 1 means this was the last sink.
 if (count <= 1) {
-Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+Marshal.ReleaseComObject(this.m_ConnectionPoint);
 this.m_ConnectionPoint = null;
 this.m_aEventSinkHelpers = null;
 } 
@@ -655,7 +655,7 @@ index++;
 } 
 }
 finally {
-Monitor.Exit((object)this);
+Monitor.Exit(this);
 }
 }
 
@@ -665,18 +665,18 @@ this.m_wkConnectionPointContainer = new System.WeakReference((IConnectionPointCo
 }
 public void Dispose() {
 Finalize();
-GC.SuppressFinalize((object)this);
+GC.SuppressFinalize(this);
 }
 private void Finalize() {
 lock (this) {
 if (this.m_ConnectionPoint != null) {
 if (this.m_aEventSinkHelpers != null) {
-foreach (_IDocumentCreator_SinkHelper _IDocumentCreator_SinkHelper in this.m_aEventSinkHelpers) {
-this.m_ConnectionPoint.Unadvise(_IDocumentCreator_SinkHelper.m_dwCookie);
+foreach (_IDocumentCreator_SinkHelper sinkHelper in this.m_aEventSinkHelpers) {
+this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 }
 this.m_aEventSinkHelpers = null;
 }
-Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+Marshal.ReleaseComObject(this.m_ConnectionPoint);
 this.m_ConnectionPoint = null;
 }
 }
@@ -709,49 +709,49 @@ private IConnectionPoint m_ConnectionPoint;
 /// Same subscription rules as IWorkflowCreator_EventProvider, with its own interface ID.
 /// </summary>
 private void Init() {
-IConnectionPoint val = default(IConnectionPoint);
-Guid IID_IDocumentCreator_Event = new Guid((byte[])new byte[16]{173, 255, 175, 108, 49, 246, 15, 78, 181, 127, 135, 134, 180, 18, 181, 4});
-((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref IID_IDocumentCreator_Event, out val);
-this.m_ConnectionPoint = (IConnectionPoint)(object)val;
+IConnectionPoint ppCP = default(IConnectionPoint);
+Guid IID_IDocumentCreator_Event = new Guid(new byte[16]{173, 255, 175, 108, 49, 246, 15, 78, 181, 127, 135, 134, 180, 18, 181, 4});
+((IConnectionPointContainer)this.m_wkConnectionPointContainer.Target).FindConnectionPoint(ref IID_IDocumentCreator_Event, out ppCP);
+this.m_ConnectionPoint = ppCP;
 this.m_aEventSinkHelpers = new ArrayList();
 }
 
 
 
-public void add_CreateDocument(IDocumentCreator_CreateDocumentEventHandler value) {
-Monitor.Enter((object)this);
+public void add_CreateDocument(IDocumentCreator_CreateDocumentEventHandler handler) {
+Monitor.Enter(this);
 try {
 if (this.m_ConnectionPoint == null) {
 Init();
 }
-IDocumentCreator_SinkHelper IDocumentCreator_SinkHelper = new IDocumentCreator_SinkHelper();
+IDocumentCreator_SinkHelper sinkHelper = new IDocumentCreator_SinkHelper();
 int pdwCookie = 0;
-this.m_ConnectionPoint.Advise((object)IDocumentCreator_SinkHelper, out pdwCookie);
-IDocumentCreator_SinkHelper.m_dwCookie = pdwCookie;
-IDocumentCreator_SinkHelper.m_CreateDocumentDelegate = value;
-this.m_aEventSinkHelpers.Add((object)IDocumentCreator_SinkHelper);
+this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+sinkHelper.m_dwCookie = pdwCookie;
+sinkHelper.m_CreateDocumentDelegate = handler;
+this.m_aEventSinkHelpers.Add(sinkHelper);
 }
 finally {
-Monitor.Exit((object)this);
+Monitor.Exit(this);
 }
 }
 
 
-public void remove_CreateDocument(IDocumentCreator_CreateDocumentEventHandler value) {
-Monitor.Enter((object)this);
+public void remove_CreateDocument(IDocumentCreator_CreateDocumentEventHandler handler) {
+Monitor.Enter(this);
 try {
 if (this.m_aEventSinkHelpers != null) {
 int count = this.m_aEventSinkHelpers.Count;
 int index = 0;
 if (0 < count) {
 do {
-IDocumentCreator_SinkHelper IDocumentCreator_SinkHelper = (IDocumentCreator_SinkHelper)this.m_aEventSinkHelpers[index];
-if (IDocumentCreator_SinkHelper.m_CreateDocumentDelegate != null && IDocumentCreator_SinkHelper.m_CreateDocumentDelegate.Equals((object)value)) {
+IDocumentCreator_SinkHelper sinkHelper = (IDocumentCreator_SinkHelper)this.m_aEventSinkHelpers[index];
+if (sinkHelper.m_CreateDocumentDelegate != null && sinkHelper.m_CreateDocumentDelegate.Equals(handler)) {
 this.m_aEventSinkHelpers.RemoveAt(index);
-this.m_ConnectionPoint.Unadvise(IDocumentCreator_SinkHelper.m_dwCookie);
+this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 // Count holds the size before RemoveAt, so 1 means this was the last sink.
 if (count <= 1) {
-Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+Marshal.ReleaseComObject(this.m_ConnectionPoint);
 this.m_ConnectionPoint = null;
 this.m_aEventSinkHelpers = null;
 } 
@@ -763,7 +763,7 @@ index++;
 } 
 }
 finally {
-Monitor.Exit((object)this);
+Monitor.Exit(this);
 }
 }
 
@@ -773,18 +773,18 @@ this.m_wkConnectionPointContainer = new System.WeakReference((IConnectionPointCo
 }
 public void Dispose() {
 Finalize();
-GC.SuppressFinalize((object)this);
+GC.SuppressFinalize(this);
 }
 private void Finalize() {
 lock (this) {
 if (this.m_ConnectionPoint != null) {
 if (this.m_aEventSinkHelpers != null) {
-foreach (IDocumentCreator_SinkHelper IDocumentCreator_SinkHelper in this.m_aEventSinkHelpers) {
-this.m_ConnectionPoint.Unadvise(IDocumentCreator_SinkHelper.m_dwCookie);
+foreach (IDocumentCreator_SinkHelper sinkHelper in this.m_aEventSinkHelpers) {
+this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 }
 this.m_aEventSinkHelpers = null;
 }
-Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+Marshal.ReleaseComObject(this.m_ConnectionPoint);
 this.m_ConnectionPoint = null;
 }
 }
