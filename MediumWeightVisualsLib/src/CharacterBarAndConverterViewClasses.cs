@@ -918,7 +918,7 @@ namespace MediumWeightVisualsLib {
         /// the marshaller copies exactly 21 elements, so the managed array must hold 21 entries
         /// before the struct is passed to native code.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst=21)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst=(int)DETAILVIEWCOLUMN.DV_COL_COUNT)]
         public DETAILVIEWCOLUMNINFO[] Column;
     }
 }

@@ -12,7 +12,7 @@ namespace MediumWeightVisualsLib {
         /// <summary>
         /// SizeConst 5 must equal WFIV_COL_COUNT; another length breaks the marshalled layout.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst=5)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst=(int)WFINFOVIEWCOLUMN.WFIV_COL_COUNT)]
         public MediumWeightVisualsLib.WFINFOVIEWCOLUMNINFO[] Column;
     }
 }
